@@ -1,0 +1,37 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using galvaren.Entities;
+using galvaren.Services;
+
+public partial class Admin_zhaopinedit : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!Page.IsPostBack)
+        {
+            if (Session["admin"] == null)
+            {
+                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
+            }
+            if (RightsAuthenticate.SetRight("5"))
+            {
+                HyperLink1.Visible = true;
+            }
+            else
+            {
+                HyperLink1.Visible = false;
+            }
+            if (RightsAuthenticate.SetRight("6"))
+            {
+                HyperLink2.Visible = true;
+            }
+            else
+            {
+                HyperLink2.Visible = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Xml.Serialization;
+using System.Data.Common;
+
+using galvaren.Data;
+using galvaren.Data.Bases;
+using galvaren.Entities;
+
+#region Data Access Layer (DAL)
+
+namespace galvaren.Data.Bases
+{	
+	///<summary>
+	/// This class is the base class for any <see cref="ImagesProviderBase"/> implementation.
+	/// It exposes predefined extent functions to operate on the database entity 'Images'.
+	///</summary>
+	[CLSCompliant(true)]
+	public abstract class ImagesProviderBase : ImagesProviderBaseCore
+	{	
+		#region Constructors
+			
+		/// <summary>
+		/// Creates a new <see cref="ImagesProviderBase"/> instance.
+		/// </summary>		
+		protected ImagesProviderBase() : base()
+		{
+
+		}
+		#endregion
+
+    } // class
+} // namespace
+#endregion

@@ -1,0 +1,31 @@
+#region Using directives
+
+using galvaren;
+using galvaren.Configuration;
+using galvaren.Data;
+using galvaren.Data.Bases;
+using galvaren.Data.SqlClient.Bases;
+using System;
+using System.Data.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using System.Data.SqlTypes;
+using System.ComponentModel;
+
+#endregion
+
+namespace galvaren.Data.SqlClient
+{	
+	///<summary>
+	///An component type implementation of the 'UserJob' table.
+	///</summary>
+	[CLSCompliant(true)]
+	[DataObject]
+	public class SqlUserJobProvider : SqlUserJobProviderBase
+	{
+        public SqlUserJobProvider(string connectionString, bool useStoredProcedure, string providerInvariantName)
+        : base(connectionString, useStoredProcedure, providerInvariantName)
+		{
+		}
+
+    }
+}

@@ -1,0 +1,1026 @@
+#region Using Directives
+using System;
+using System.Data;
+using System.ComponentModel;
+using System.Security;
+using System.Security.Permissions;
+
+using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
+using Microsoft.Practices.EnterpriseLibrary.Logging;
+using Microsoft.Practices.EnterpriseLibrary.Security;
+
+using galvaren.Data;
+using galvaren.Data.Bases;
+using galvaren.Entities;
+#endregion
+
+namespace galvaren.Services
+{
+	/// <summary>
+	/// This class is the service base class for the MessageInfo business entity. 
+	/// All custom logic goes into the Service class.
+	/// </summary>	
+	[CLSCompliant(true)]
+	[DataObject]
+	public class MessageInfoServiceBase : ServiceBase<MessageInfo, MessageInfoKey>
+	{	
+		///<summary>
+		/// Creates a new <see cref="MessageInfoServiceBase"></see> instance.
+		///</summary>		
+		public MessageInfoServiceBase()
+		{		
+		}
+		
+		///<summary>
+		/// Creates a new <see cref="MessageInfo"></see> instance.
+		///</summary>
+		public static MessageInfo CreateMessageInfo(System.Guid messageId, System.String msgName, System.Nullable<System.Boolean> msgGender, System.String msgNickname, System.String msgPhone, System.String msgEmail, System.String msgQq, System.String msgWebsite, System.String msgTitle, System.String msgContent, System.Nullable<System.Boolean> msgIsEmail, System.Nullable<System.DateTime> msgCreateTime, System.String msgReplayContent, System.Nullable<System.DateTime> msgReplayTime)
+		{
+			MessageInfo entity = new MessageInfo();
+			entity.MessageId = messageId;
+			entity.MsgName = msgName;
+			entity.MsgGender = msgGender;
+			entity.MsgNickname = msgNickname;
+			entity.MsgPhone = msgPhone;
+			entity.MsgEmail = msgEmail;
+			entity.MsgQq = msgQq;
+			entity.MsgWebsite = msgWebsite;
+			entity.MsgTitle = msgTitle;
+			entity.MsgContent = msgContent;
+			entity.MsgIsEmail = msgIsEmail;
+			entity.MsgCreateTime = msgCreateTime;
+			entity.MsgReplayContent = msgReplayContent;
+			entity.MsgReplayTime = msgReplayTime;
+			return entity;
+		}
+		
+		///<summary>
+		/// Returns an instance of <see cref="SecurityContext{MessageInfo}"/>
+		///</summary>
+		///<remarks>
+		///	<seealso cref="SecurityContext{MessageInfo}"/>
+		///</remarks>
+		public static SecurityContext<MessageInfo> SecurityContext
+		{
+			get
+			{
+				return securityContext;
+			}
+		}
+		
+		#region Get By Index Functions
+	
+		/// <summary>
+		///	Gets MessageInfo objects from the datasource by MessageId index key.
+		/// </summary>		
+		/// <param name="key"></param>
+		/// <returns>Returns an instance of <see cref="MessageInfo"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public override MessageInfo Get(MessageInfoKey key)
+		{
+			return GetByMessageId(key.MessageId);
+		}
+		
+
+		/// <summary>
+		///	Gets MessageInfo objects from the datasource by MessageId index key.
+		/// </summary>
+		/// <param name="messageId"></param>
+		/// <returns>Returns an instance of <see cref="MessageInfo"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual MessageInfo GetByMessageId(System.Guid messageId)
+		{
+			int count = -1;
+			return GetByMessageId(messageId, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets MessageInfo objects from the datasource by MessageId index key.
+		/// </summary>
+		/// <param name="messageId"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="MessageInfo"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual MessageInfo GetByMessageId(System.Guid messageId, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByMessageId");
+
+			totalCount = -1;
+			MessageInfo entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.MessageInfoProvider.GetByMessageId(transactionManager, messageId, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+		#endregion "Get By Index Functions"
+
+	
+		#region Base Method
+		/// <summary>
+		///		Gets all rows from the datasource.
+		/// </summary>		
+		/// <returns>Returns a typed collection of <see cref="MessageInfo"/> instances.</returns>
+		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
+		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
+		public override TList<MessageInfo> GetAll()
+		{
+			int count = -1;
+			return GetAll(0, defaultMaxRecords, out count);
+		}
+		
+		/// <summary>
+		///		Gets all rows from the datasource.
+		/// </summary>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="MessageInfo"/> instances.</returns>
+		public virtual TList<MessageInfo> GetAll(int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetAll");		
+
+			TList<MessageInfo> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.MessageInfoProvider.GetAll(transactionManager, start, pageLength, out totalCount);
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+
+		/// <summary>
+		///	Gets a page of <see cref="MessageInfo"/> objects from the datasource.
+		/// </summary>
+		/// <param name="totalCount"></param>
+		/// <returns>Returns an instance of <see cref="TList{MessageInfo}"/> class.</returns>		
+		public virtual TList<MessageInfo> GetPaged(out int totalCount)
+		{
+			return GetPaged(null, null, 0, defaultMaxRecords, out totalCount);
+		}
+		
+		/// <summary>
+		///	Gets a page of <see cref="MessageInfo"/> objects from the datasource.
+		/// </summary>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="MessageInfo"/> class.</returns>		
+		public virtual TList<MessageInfo> GetPaged(int start, int pageLength, out int totalCount)
+		{
+			return GetPaged(null, null, start, pageLength, out totalCount);
+		}
+				
+		/// <summary>
+		///	Gets a page of <see cref="MessageInfo"/> objects from the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="orderBy">The SQL ORDER BY clause.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="MessageInfo"/> class.</returns>		
+		public override TList<MessageInfo> GetPaged(string whereClause, string orderBy, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetPaged");		
+			
+			TList<MessageInfo> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.MessageInfoProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		
+		/// <summary>
+		///	Count of records returned by GetPaged overloads
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Number of records returned by GetPaged overloads.</returns>
+		public int GetTotalItems(string whereClause, out int totalCount)
+		{
+			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
+			
+			return totalCount;
+		}
+		
+		/// <summary>
+		///	Find rows using a SQL Where clause (filter) in the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <returns>Returns a typed collection of <see cref="MessageInfo"/> instances.</returns>
+		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
+		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
+		public virtual TList<MessageInfo> Find(string whereClause)
+		{
+			int count = -1;
+			return Find(whereClause, 0, defaultMaxRecords, out count);
+		}
+
+		/// <summary>
+		///	Find rows using a SQL Where clause (filter) in the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="MessageInfo"/> instances.</returns>
+		public override TList<MessageInfo> Find(string whereClause, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("Find");		
+
+			TList<MessageInfo> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.MessageInfoProvider.Find(transactionManager, whereClause, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		#endregion "Base Method"
+	
+		#region Find By Method
+		
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <returns>Returns a typed collection of <see cref="MessageInfo"/> instances.</returns>
+		public virtual TList<MessageInfo> Find(IFilterParameterCollection parameters)
+		{
+			return Find(parameters, null);
+		} 
+
+
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
+		/// <returns>Returns a typed collection of <see cref="MessageInfo"/> instances.</returns>
+		public virtual TList<MessageInfo> Find(IFilterParameterCollection parameters, string orderBy)
+		{
+			int count = 0;
+			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
+		} 
+
+
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="count">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="MessageInfo"/> instances.</returns>
+		public virtual TList<MessageInfo> Find(IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
+		{
+			SecurityContext.IsAuthorized("Find");		
+
+			TransactionManager transactionManager = null;
+			TList<MessageInfo> list = null;
+			count = -1;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.MessageInfoProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		#endregion "Find By Method"
+		
+		#region Insert Methods
+
+		/// <summary>
+		/// Inserts a MessageInfo object persistently in the datasource using the <see cref="galvaren.Entities.MessageInfo" /> class.		
+		/// <remarks>Use the SqlMessageInfoProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity"><see cref="galvaren.Entities.MessageInfo"/> instance</param>
+		[DataObjectMethod(DataObjectMethodType.Insert)]
+		public override bool Insert(MessageInfo entity)
+		{
+			SecurityContext.IsAuthorized("Insert");
+	
+			if (!entity.IsValid)			
+				throw new EntityNotValidException(entity, "Insert", entity.Error);
+	
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.MessageInfoProvider.Insert(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// Inserts a MessageInfo object persistently in the datasource using the <see cref="galvaren.Entities.MessageInfo" /> class.		
+		/// <remarks>Use the SqlMessageInfoProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection">TList<MessageInfo> instance</param>
+		[DataObjectMethod(DataObjectMethodType.Insert)]
+		public virtual TList<MessageInfo> Insert(TList<MessageInfo> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Insert");		
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<MessageInfo>(entityCollection));
+			
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+							
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.MessageInfoProvider.Insert(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		#endregion "Insert Methods"
+
+		#region Update Methods
+		/// <summary>
+		/// Updates an existing MessageInfo object persistently in the datasource using the <see cref="galvaren.Entities.MessageInfo" /> class.
+		/// <remarks>Use the SqlMessageInfoProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity">A MessageInfo object containing records to be updated.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool Update(MessageInfo entity)
+		{
+			SecurityContext.IsAuthorized("Update");		
+		
+			if (!entity.IsValid)			
+				throw new EntityNotValidException(entity, "Update", entity.Error);	
+				
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.MessageInfoProvider.Update(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// Updates a list of MessageInfo objects persistently in the datasource using the <see cref="galvaren.Entities.MessageInfo" /> class.
+		/// <remarks>Use the SqlMessageInfoProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection">A collection of MessageInfo objects to be updated.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual TList<MessageInfo> Update(TList<MessageInfo> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Update");		
+
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList<MessageInfo>(entityCollection));
+				
+			TransactionManager transactionManager = null;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.MessageInfoProvider.Update(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		#endregion "Update Methods"
+
+		#region Save Functions
+		
+		/// <summary>
+		/// Saves a MessageInfo object persistently in the datasource using the <see cref="galvaren.Entities.MessageInfo" /> class.
+		/// If the message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
+		/// <remarks>Use the SqlMessageInfoProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity"></param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override MessageInfo Save(MessageInfo entity)
+		{
+			SecurityContext.IsAuthorized("Save");
+			
+			if (!entity.IsValid)
+				throw new EntityNotValidException(entity, "Save", entity.Error);
+				
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.MessageInfoProvider.Save(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entity;
+		}
+
+		/// <summary>
+		/// Save a list of MessageInfo objects persistently in the datasource using the <see cref="galvaren.Entities.MessageInfo" /> class.
+		/// If one message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
+		/// <remarks>Use the SqlMessageInfoProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection"></param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual TList<MessageInfo> Save(TList<MessageInfo> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Save");
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<MessageInfo>(entityCollection));
+
+			TransactionManager transactionManager = null;
+				
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.MessageInfoProvider.Save(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+
+		#endregion
+
+		#region Delete Methods
+		
+		/// <summary>
+		/// <para>Deletes a MessageInfo object from the datasource.</para>
+		/// </summary>
+		/// <param name="entity"></param>
+		/// <returns>Returns true if operation suceeded.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public override bool Delete(MessageInfo entity)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			if (!entity.IsValid)
+				throw new EntityNotValidException(entity, "Delete", entity.Error);
+			
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.MessageInfoProvider.Delete(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// <para>Deletes a TList::<MessageInfo/> collection object from the datasource.</para>
+		/// </summary>
+		/// <param name="entityCollection"></param>
+		/// <returns>Returns the collection that was deleted.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public virtual TList<MessageInfo> Delete(TList<MessageInfo> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<MessageInfo>(entityCollection));
+		
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.MessageInfoProvider.Delete(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		
+
+		/// <summary>
+		/// 	Deletes a <see cref="MessageInfo"/> object from the datasource.
+		/// </summary>
+		public bool Delete(MessageInfoKey key)
+		{
+			return Delete(key.MessageId);
+		}
+
+		/// <summary>
+		/// 	Deletes a <see cref="MessageInfo"/> object from the datasource.
+		/// </summary>
+		/// <param name="messageId"></param>
+		/// <returns>Returns true if operation suceeded.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public virtual bool Delete(System.Guid messageId)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.MessageInfoProvider.Delete(transactionManager, messageId);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		#endregion
+
+			
+		#region DeepLoad By Index Functions
+		
+		/// <summary>
+		/// Gets a <see cref="MessageInfo"/> object from the datasourceby its primary key.
+		/// The result is returned as a Composite.
+		/// </summary>
+		/// <param name="messageId"></param>
+		/// <returns>Returns a typed <see cref="MessageInfo"/> instance.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual MessageInfo DeepLoadByMessageId(System.Guid messageId, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			SecurityContext.IsAuthorized("DeepLoadByMessageId");
+			
+			bool hasTransaction = ConnectionScope.Current.HasTransaction;
+			
+			MessageInfo entity = GetByMessageId(messageId);
+			
+			if (entity != null)
+				DeepLoad(entity, deep, deepLoadType, childTypes);
+				
+
+			return entity;
+		}
+		
+		#endregion "DeepLoad By Index Functions"
+
+		#region DeepLoad
+		/// <summary>
+		/// <summary>
+		///	Deep Loads the <see cref="MessageInfo"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="MessageInfo"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(MessageInfo entity)
+		{
+			this.DeepLoad(entity, false, DeepLoadType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Loads the <see cref="MessageInfo"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="MessageInfo"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(MessageInfo entity, bool deep)
+		{
+			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
+		}
+
+
+		/// <summary>
+		///	Deep Loads the <see cref="MessageInfo"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="MessageInfo"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(MessageInfo entity, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepLoad");
+			
+			TransactionManager transactionManager = null;
+						
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.MessageInfoProvider.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
+			}
+			catch(Exception ex)
+			{			
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+		}
+	
+		/// <summary>
+		///	Deep Loads a collection of <see cref="MessageInfo"/> objects.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{MessageInfo}"/> object to load.</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(TList<MessageInfo> entityCollection)
+		{
+			this.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Loads a collection of <see cref="MessageInfo"/> objects.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{MessageInfo}"/> object to load.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(TList<MessageInfo> entityCollection, bool deep)
+		{
+			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren);
+		}
+
+		/// <summary>
+		///	Deep Loads the <see cref="MessageInfo"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{MessageInfo}"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
+		[DataObjectMethod(DataObjectMethodType.Select, false)]
+		public override void DeepLoad(TList<MessageInfo> entityCollection, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepLoad");
+			
+			TransactionManager transactionManager = null;
+			
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+					
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.MessageInfoProvider.DeepLoad(transactionManager, entityCollection, deep, deepLoadType, childTypes);
+			}
+			catch(Exception ex)
+			{			
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+		}
+		#endregion "DeepLoad"
+		
+		#region DeepSave
+		/// <summary>
+		/// <summary>
+		///	Deep Save the <see cref="MessageInfo"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entity"><see cref="MessageInfo"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(MessageInfo entity)
+		{
+			return DeepSave(entity, DeepSaveType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="MessageInfo"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entity"><see cref="MessageInfo"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deepSaveType">DeepSave Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepSave</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(MessageInfo entity, DeepSaveType deepSaveType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepSave");
+			
+			// Continue with validation
+			if (!entity.IsValid)
+			{
+				throw new EntityNotValidException(entity, "DeepSave");
+			}
+					
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();		
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.MessageInfoProvider.DeepSave(transactionManager, entity, deepSaveType, childTypes);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return retVal;
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="MessageInfo"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="MessageInfo"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual bool DeepSave(TList<MessageInfo> entityCollection)
+		{
+			return DeepSave(entityCollection, DeepSaveType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="MessageInfo"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="MessageInfo"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deepSaveType">DeepSave Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepSave</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(TList<MessageInfo> entityCollection, DeepSaveType deepSaveType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepSave");
+			
+			// Continue with validation
+			if (!entityCollection.IsValid)
+			{
+				throw new EntityNotValidException(entityCollection, "DeepSave");
+			}
+					
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();		
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.MessageInfoProvider.DeepSave(transactionManager, entityCollection, deepSaveType, childTypes);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return retVal;
+		}
+
+		#endregion
+
+
+		#region Misc
+		
+		private static SecurityContext<MessageInfo> securityContext = new SecurityContext<MessageInfo>();
+		
+		///<summary>
+		///	The exception policy used when handling exceptions in this layer.		
+		///</summary>
+		private static readonly string layerExceptionPolicy = "NoneExceptionPolicy";
+		
+		///<summary>
+		///	Indicates if a datasource transaction must be set in the current thread by default.		
+		///</summary>
+		private static readonly bool noTranByDefault = false;
+		
+		///<summary>
+		///	The default number of records to return when using GetPaged... and Find methods if you do not specify the pageLength or maximumRows parameter.
+		///</summary>
+		private static readonly int defaultMaxRecords = 10000;
+		#endregion
+	}
+}

@@ -1,0 +1,10 @@
+namespace galvaren.Services
+{
+	[System.CLSCompliant(true)]
+	public class VAdminUserRightsService : galvaren.Services.VAdminUserRightsServiceBase
+	{
+		public VAdminUserRightsService()
+		{
+		}
+	}
+}
