@@ -82,4 +82,13 @@ namespace galvaren.Entities
 	}
 
 	#endregion
+
+	/// <summary>
+	/// A row of the 'AdCategory' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class AdCategory : AdCategoryBase
+	{
+	}
 }

@@ -98,4 +98,13 @@ namespace galvaren.Entities
 	}//End enum
 
 	#endregion ImagesColumn Enum
+
+	/// <summary>
+	/// A row of the 'Images' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class Images : ImagesBase
+	{
+	}
 }

@@ -8,7 +8,7 @@ namespace galvaren.Entities
 	/// <summary>
 	/// Provides data for the RowCreated, RowDeleted, RowUpdated event.
 	/// </summary>
-	public class JobInfoEventArgs : EventArgs
+	public partial class JobInfoEventArgs : EventArgs
 	{
 		private IJobInfo _row;
 		private TableOperation _tableOperation = TableOperation.None;
@@ -175,4 +175,23 @@ namespace galvaren.Entities
 	}//End enum
 
 	#endregion JobInfoColumn Enum
+
+	/// <summary>
+	/// A row of the 'JobInfo' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class JobInfo : JobInfoBase
+	{
+		private bool isChecked;
+
+		/// <summary>
+		/// Whether the row is ticked in a list on a page (not a column).
+		/// </summary>
+		public bool check
+		{
+			get { return isChecked; }
+			set { isChecked = value; }
+		}
+	}
 }

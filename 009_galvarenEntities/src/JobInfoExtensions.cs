@@ -16,7 +16,7 @@ namespace galvaren.Entities
 	/// <summary>
 	/// Provides data for events that concern a <see cref="JobInfo"/> column
 	/// </summary>
-	public class JobInfoEventArgs : System.EventArgs
+	public partial class JobInfoEventArgs : System.EventArgs
 	{
 		private JobInfoColumn column;
 		private Object value;

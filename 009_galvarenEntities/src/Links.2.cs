@@ -8,7 +8,7 @@ namespace galvaren.Entities
 	/// <summary>
 	/// Provides data for the RowCreated, RowDeleted, RowUpdated event.
 	/// </summary>
-	public class LinksEventArgs : EventArgs
+	public partial class LinksEventArgs : EventArgs
 	{
 		private ILinks _row;
 		private TableOperation _tableOperation = TableOperation.None;

@@ -5,7 +5,7 @@ namespace galvaren.Entities
 	/// <summary>
 	/// Event data describing a change to a <see cref="LinksColumn"/> column.
 	/// </summary>
-	public class LinksEventArgs : EventArgs
+	public partial class LinksEventArgs : EventArgs
 	{
 		private LinksColumn column;
 		private object value;

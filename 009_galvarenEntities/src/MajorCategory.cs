@@ -77,4 +77,13 @@ namespace galvaren.Entities
 	}//End enum
 
 	#endregion MajorCategoryColumn Enum
+
+	/// <summary>
+	/// A row of the 'MajorCategory' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class MajorCategory : MajorCategoryBase
+	{
+	}
 }

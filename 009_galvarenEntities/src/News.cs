@@ -76,5 +76,13 @@ namespace galvaren.Entities
 	public delegate void NewsEventHandler(object sender, NewsEventArgs  e);
 	
 	#endregion
-	
-} // end namespace
+
+	/// <summary>
+	/// A row of the 'News' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class News : NewsBase
+	{
+	}
+}

@@ -8,7 +8,7 @@ namespace galvaren.Entities
 	/// <summary>
 	/// Provides data for the RowCreated, RowDeleted, RowUpdated event.
 	/// </summary>
-	public class NewsCategoryEventArgs : EventArgs
+	public partial class NewsCategoryEventArgs : EventArgs
 	{
 		private INewsCategory _row;
 		private TableOperation _tableOperation = TableOperation.None;

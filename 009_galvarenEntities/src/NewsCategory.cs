@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using Microsoft.Practices.ObjectBuilder;
 using System.CodeDom.Compiler;
 using System.Data.Common;
 

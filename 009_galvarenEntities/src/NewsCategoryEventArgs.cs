@@ -5,7 +5,7 @@ namespace galvaren.Entities
 	/// <summary>
 	/// Represents a value in a column
 	/// </summary>
-	public class NewsCategoryEventArgs : EventArgs
+	public partial class NewsCategoryEventArgs : EventArgs
 	{
 		private NewsCategoryColumn column;
 		private object value;

@@ -47,5 +47,13 @@ namespace galvaren.Entities
 	public delegate void PollCategoryEventHandler(object sender, PollCategoryEventArgs  e);
 	
 	#endregion
-	
-} // end namespace
+
+	/// <summary>
+	/// A row of the 'PollCategory' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class PollCategory : PollCategoryBase
+	{
+	}
+}

@@ -35,5 +35,13 @@ namespace galvaren.Entities
 	public delegate void PollTitleItemsEventHandler(object sender, PollTitleItemsEventArgs  e);
 	
 	#endregion
-	
-} // end namespace
+
+	/// <summary>
+	/// A row of the 'PollTitleItems' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class PollTitleItems : PollTitleItemsBase
+	{
+	}
+}

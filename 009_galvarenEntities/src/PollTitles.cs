@@ -44,5 +44,13 @@ namespace galvaren.Entities
 	public delegate void PollTitlesEventHandler(object sender, PollTitlesEventArgs  e);
 	
 	#endregion
-	
-} // end namespace
+
+	/// <summary>
+	/// A row of the 'PollTitles' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class PollTitles : PollTitlesBase
+	{
+	}
+}

@@ -35,5 +35,13 @@ namespace galvaren.Entities
 	public delegate void RightsEventHandler(object sender, RightsEventArgs  e);
 	
 	#endregion
-	
-} // end namespace
+
+	/// <summary>
+	/// A row of the 'Rights' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class Rights : RightsBase
+	{
+	}
+}

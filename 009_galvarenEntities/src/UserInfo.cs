@@ -4,8 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using galvaren.Entities;
-using Microsoft.Practices.EnterpriseLibrary.Caching;
-using Microsoft.Practices.ObjectBuilder;
 
 namespace galvaren.Entities
 {	
@@ -102,5 +100,12 @@ namespace galvaren.Entities
 	}
 	#endregion
 
-
+	/// <summary>
+	/// A row of the 'UserInfo' table; custom behaviour goes here.
+	/// </summary>
+	[Serializable]
+	[CLSCompliant(true)]
+	public class UserInfo : UserInfoBase
+	{
+	}
 }
