@@ -4,12 +4,10 @@ using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
-using Microsoft.Practices.ObjectBuilder;
 
 using galvaren.Entities;
 using galvaren.Data;
 using galvaren.Data.Bases;
-using galvaren.Data.Internal;
 #endregion
 
 namespace galvaren.Data.Bases

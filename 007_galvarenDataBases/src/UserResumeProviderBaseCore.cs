@@ -7,7 +7,6 @@ using System.Collections.ObjectModel;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Common;
 using galvaren.Entities;
 using galvaren.Data;
 using galvaren.Data.Bases;

@@ -30,6 +30,7 @@ namespace galvaren.Entities
 		private string newsKeyWord;
 		private bool? newsIsNew;
 		private bool? newsIsHot;
+		private NewsCategory ncategoryIdSource;
 
 		#endregion
 
@@ -294,6 +295,15 @@ namespace galvaren.Entities
 				newsIsHot = value;
 				OnPropertyChanged("NewsIsHot");
 			}
+		}
+
+		/// <summary>
+		/// Gets or sets the <see cref="NewsCategory"/> that NcategoryId points at, when deep loaded.
+		/// </summary>
+		public virtual NewsCategory NcategoryIdSource
+		{
+			get { return ncategoryIdSource; }
+			set { ncategoryIdSource = value; }
 		}
 
 		#endregion

@@ -16,6 +16,7 @@ namespace galvaren.Entities
 		private Guid? pollTitleId;
 		private string pollTitleItemName;
 		private int pollTitleItemCount;
+		private PollTitles pollTitleIdSource;
 
 		#endregion
 
@@ -84,6 +85,15 @@ namespace galvaren.Entities
 				pollTitleItemCount = value;
 				OnPropertyChanged("PollTitleItemCount");
 			}
+		}
+
+		/// <summary>
+		/// Gets or sets the <see cref="PollTitles"/> that PollTitleId points at, when deep loaded.
+		/// </summary>
+		public virtual PollTitles PollTitleIdSource
+		{
+			get { return pollTitleIdSource; }
+			set { pollTitleIdSource = value; }
 		}
 
 		#endregion

@@ -16,6 +16,7 @@ namespace galvaren.Entities
 		private Guid userId;
 		private Guid jobId;
 		private DateTime? createTime;
+		private JobInfo jobIdSource;
 
 		#endregion
 
@@ -84,6 +85,15 @@ namespace galvaren.Entities
 				createTime = value;
 				OnPropertyChanged("CreateTime");
 			}
+		}
+
+		/// <summary>
+		/// Gets or sets the <see cref="JobInfo"/> that JobId points at, when deep loaded.
+		/// </summary>
+		public virtual JobInfo JobIdSource
+		{
+			get { return jobIdSource; }
+			set { jobIdSource = value; }
 		}
 
 		#endregion

@@ -1,0 +1,24 @@
+using System;
+
+namespace galvaren.Data.Bases
+{	
+	#region AdminUserParameterBuilder
+	
+	/// <summary>
+	/// Builds a parameterized filter on the columns of <see cref="galvaren.Entities.AdminUserColumn"/>.
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public class AdminUserParameterBuilder : ParameterizedSqlFilterBuilder<galvaren.Entities.AdminUserColumn>
+	{
+		#region Contructors
+		public AdminUserParameterBuilder() : base() {}
+		
+		public AdminUserParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
+	
+		public AdminUserParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
+	
+		#endregion
+	}
+	
+	#endregion
+}

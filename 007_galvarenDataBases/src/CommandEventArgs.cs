@@ -1,0 +1,56 @@
+using System;
+using System.Data.Common;
+
+namespace galvaren.Data
+{
+	/// <summary>
+	/// The command a provider is about to run or has run, for the DataRequesting and DataRequested events.
+	/// </summary>
+	public class CommandEventArgs : EventArgs
+	{
+		private DbCommand command;
+		private string methodName;
+		private object entity;
+
+		public CommandEventArgs(DbCommand command, string methodName)
+			: this(command, methodName, null)
+		{
+		}
+
+		public CommandEventArgs(DbCommand command, string methodName, object entity)
+		{
+			this.command = command;
+			this.methodName = methodName;
+			this.entity = entity;
+		}
+
+		/// <summary>
+		/// The command.
+		/// </summary>
+		public DbCommand Command
+		{
+			get { return command; }
+		}
+
+		/// <summary>
+		/// The provider method that runs it ("Insert", "Find", ...).
+		/// </summary>
+		public string MethodName
+		{
+			get { return methodName; }
+		}
+
+		/// <summary>
+		/// The entity the command writes, if any.
+		/// </summary>
+		public object Entity
+		{
+			get { return entity; }
+		}
+	}
+
+	/// <summary>
+	/// Handles the DataRequesting and DataRequested events of a provider.
+	/// </summary>
+	public delegate void CommandEventHandler(object sender, CommandEventArgs e);
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace galvaren.Data.Bases
+{	
+	#region LinksParameterBuilder
+	
+	/// <summary>
+	/// Builds a parameterized filter on the columns of <see cref="galvaren.Entities.LinksColumn"/>.
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public class LinksParameterBuilder : ParameterizedSqlFilterBuilder<galvaren.Entities.LinksColumn>
+	{
+		#region Contructors
+		public LinksParameterBuilder() : base() {}
+		
+		public LinksParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
+	
+		public LinksParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
+	
+		#endregion
+	}
+	
+	#endregion
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace galvaren.Data.Bases
+{	
+	#region UserInfoParameterBuilder
+	
+	/// <summary>
+	/// Builds a parameterized filter on the columns of <see cref="galvaren.Entities.UserInfoColumn"/>.
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public class UserInfoParameterBuilder : ParameterizedSqlFilterBuilder<galvaren.Entities.UserInfoColumn>
+	{
+		#region Contructors
+		public UserInfoParameterBuilder() : base() {}
+		
+		public UserInfoParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
+	
+		public UserInfoParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
+	
+		#endregion
+	}
+	
+	#endregion
+}

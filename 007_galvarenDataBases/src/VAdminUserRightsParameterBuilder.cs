@@ -1,0 +1,24 @@
+using System;
+
+namespace galvaren.Data.Bases
+{	
+	#region VAdminUserRightsParameterBuilder
+	
+	/// <summary>
+	/// Builds a parameterized filter on the columns of <see cref="galvaren.Entities.VAdminUserRightsColumn"/>.
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public class VAdminUserRightsParameterBuilder : ParameterizedSqlFilterBuilder<galvaren.Entities.VAdminUserRightsColumn>
+	{
+		#region Contructors
+		public VAdminUserRightsParameterBuilder() : base() {}
+		
+		public VAdminUserRightsParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
+	
+		public VAdminUserRightsParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
+	
+		#endregion
+	}
+	
+	#endregion
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace galvaren.Data.Bases
+{	
+	#region VUserResumeParameterBuilder
+	
+	/// <summary>
+	/// Builds a parameterized filter on the columns of <see cref="galvaren.Entities.VUserResumeColumn"/>.
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public class VUserResumeParameterBuilder : ParameterizedSqlFilterBuilder<galvaren.Entities.VUserResumeColumn>
+	{
+		#region Contructors
+		public VUserResumeParameterBuilder() : base() {}
+		
+		public VUserResumeParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
+	
+		public VUserResumeParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
+	
+		#endregion
+	}
+	
+	#endregion
+}
