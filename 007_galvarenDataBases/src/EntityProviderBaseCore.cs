@@ -59,7 +59,13 @@ namespace galvaren.Data.Bases
 
 		public abstract TList<Entity> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count);
 
-		public abstract TList<Entity> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count);
+		/// <summary>
+		/// Finds the rows the where clause ("Column = 'value' AND ...") selects: the rows GetPaged gives for it.
+		/// </summary>
+		public virtual TList<Entity> Find(TransactionManager transactionManager, string whereClause, int start, int pageLength, out int count)
+		{
+			return GetPaged(transactionManager, whereClause, null, start, pageLength, out count);
+		}
 
 		public abstract TList<Entity> Find(TransactionManager transactionManager, IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count);
 
@@ -69,7 +75,15 @@ namespace galvaren.Data.Bases
 
 		public abstract bool Delete(TransactionManager transactionManager, EntityKey key);
 
-		public abstract void BulkInsert(TransactionManager transactionManager, TList<Entity> entities);
+		/// <summary>
+		/// Inserts the entities of the list that are added.
+		/// </summary>
+		public virtual void BulkInsert(TransactionManager transactionManager, TList<Entity> entities)
+		{
+			foreach (Entity entity in entities)
+				if (entity.EntityState == EntityState.Added)
+					Insert(transactionManager, entity);
+		}
 
 		#endregion
 

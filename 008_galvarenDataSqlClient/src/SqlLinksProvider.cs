@@ -1,10 +1,8 @@
 #region Using directives
 
 using galvaren;
-using galvaren.Configuration;
 using galvaren.Data;
 using galvaren.Data.Bases;
-using galvaren.Data.SqlClient.Bases;
 using System;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;

@@ -6,7 +6,6 @@ using galvaren.Data.Bases;
 using galvaren.Entities;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
-using Microsoft.Practices.EnterpriseLibrary.Data.Oracle;
 
 namespace galvaren.Data.SqlClient
 {
