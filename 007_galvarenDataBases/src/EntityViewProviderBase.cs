@@ -13,6 +13,14 @@ namespace galvaren.Data.Bases
 
 		public abstract VList<Entity> Get(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count);
 
+		/// <summary>
+		/// The rows the where clause selects, ordered, from row start, at most pageLength rows: what Get gives.
+		/// </summary>
+		public virtual VList<Entity> GetPaged(TransactionManager transactionManager, string whereClause, string orderBy, int start, int pageLength, out int count)
+		{
+			return Get(transactionManager, whereClause, orderBy, start, pageLength, out count);
+		}
+
 		public abstract VList<Entity> Find(TransactionManager transactionManager, IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count);
 	}
 }

@@ -11,12 +11,39 @@ namespace galvaren.Entities
 	{
 		private List<T> deletedItems = new List<T>();
 
+		public TList()
+		{
+		}
+
+		/// <summary>
+		/// A list of the entities given.
+		/// </summary>
+		public TList(IEnumerable<T> entities)
+		{
+			foreach (T entity in entities)
+				Add(entity);
+		}
+
 		/// <summary>
 		/// The entities removed with <see cref="RemoveEntity"/> whose rows are still to delete.
 		/// </summary>
 		public List<T> DeletedItems
 		{
 			get { return deletedItems; }
+		}
+
+		/// <summary>
+		/// True when every entity of the list is valid.
+		/// </summary>
+		public bool IsValid
+		{
+			get
+			{
+				foreach (T entity in this)
+					if (!entity.IsValid)
+						return false;
+				return true;
+			}
 		}
 
 		/// <summary>

@@ -8,7 +8,6 @@ using galvaren.Data;
 using galvaren.Data.Bases;
 
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 namespace galvaren.Services
 {

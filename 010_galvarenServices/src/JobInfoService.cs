@@ -16,7 +16,7 @@ namespace galvaren.Services
             
             Data.Bases.JobInfoParameterBuilder xWhere = new Data.Bases.JobInfoParameterBuilder();
             xWhere.AppendIsNotNull(Entities.JobInfoColumn.JobId);
-            xWhere.Append(Entities.JobInfoColumn.JobStartTime, "start");
+            xWhere.Append(Entities.JobInfoColumn.JobProjectKey, "start");
 
             newsCollection = Find(xWhere.GetParameters(), "JobStartTime desc");
                 return newsCollection;

@@ -8,7 +8,6 @@ using galvaren.Entities;
 using galvaren.Data;
 using galvaren.Data.Bases;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 #endregion
 

@@ -5,9 +5,6 @@ using System.ComponentModel;
 using System.Security;
 using System.Security.Permissions;
 
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
 using galvaren.Data;
 using galvaren.Data.Bases;

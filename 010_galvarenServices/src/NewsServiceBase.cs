@@ -3,9 +3,6 @@ using System.Data;
 using System.Web;
 using System.ComponentModel;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using galvaren.Data;
 using galvaren.Entities;

@@ -44,16 +44,16 @@ namespace galvaren.Services
             
             if (isRun == 0)
             {
-                builder.AppendGreaterThan(PollCategoryColumn.StartTime, dateTime);
+                builder.AppendGreaterThan(PollCategoryColumn.PollCategoryStartDate, dateTime);
             }
             else if (isRun == 1)
             {
-                builder.AppendLessThanOrEqual(PollCategoryColumn.StartTime, dateTime);
-                builder.AppendGreaterThanOrEqual(PollCategoryColumn.EndTime, dateTime);
+                builder.AppendLessThanOrEqual(PollCategoryColumn.PollCategoryStartDate, dateTime);
+                builder.AppendGreaterThanOrEqual(PollCategoryColumn.PollCategoryEndDate, dateTime);
             }
             else
             {
-                builder.AppendLessThan(PollCategoryColumn.EndTime, dateTime);
+                builder.AppendLessThan(PollCategoryColumn.PollCategoryEndDate, dateTime);
             }
 
             return Find(builder.GetParameters());

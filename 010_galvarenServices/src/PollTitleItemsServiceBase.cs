@@ -4,10 +4,7 @@ using System.Data.SqlClient;
 using System.Web;
 using System.ComponentModel;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
 
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using galvaren.Entities;
 using galvaren.Data;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Web.UI.WebControls;
 
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using galvaren.Entities;
 using galvaren.Data;

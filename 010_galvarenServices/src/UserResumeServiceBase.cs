@@ -15,10 +15,6 @@ using galvaren.Entities;
 using galvaren.Data;
 using galvaren.Data.Bases;
 
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security.Cryptography;
 
 
 #endregion

@@ -1,0 +1,1133 @@
+#region Using Directives
+using System;
+using System.Data;
+using System.ComponentModel;
+using System.Security;
+using System.Security.Permissions;
+
+
+using galvaren.Data;
+using galvaren.Data.Bases;
+using galvaren.Entities;
+#endregion
+
+namespace galvaren.Services
+{
+	/// <summary>
+	/// This class is the service base class for the PollCategory business entity. 
+	/// All custom logic goes into the Service class.
+	/// </summary>	
+	[CLSCompliant(true)]
+	[DataObject]
+	public class PollCategoryServiceBase : ServiceBase<PollCategory, PollCategoryKey>
+	{	
+		///<summary>
+		/// Creates a new <see cref="PollCategoryServiceBase"></see> instance.
+		///</summary>		
+		public PollCategoryServiceBase()
+		{		
+		}
+		
+		
+		///<summary>
+		/// Returns an instance of <see cref="SecurityContext{PollCategory}"/>
+		///</summary>
+		///<remarks>
+		///	<seealso cref="SecurityContext{PollCategory}"/>
+		///</remarks>
+		public static SecurityContext<PollCategory> SecurityContext
+		{
+			get
+			{
+				return securityContext;
+			}
+		}
+		
+		#region Get By Index Functions
+	
+		/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryId index key.
+		/// </summary>		
+		/// <param name="key"></param>
+		/// <returns>Returns an instance of <see cref="PollCategory"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public override PollCategory Get(PollCategoryKey key)
+		{
+			return GetByPollCategoryId(key.PollCategoryId);
+		}
+		
+
+		/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryId.
+		/// </summary>
+		/// <param name="pollCategoryId"></param>
+		/// <returns>Returns an instance of <see cref="PollCategory"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual PollCategory GetByPollCategoryId(System.Guid pollCategoryId)
+		{
+			int count = -1;
+			return GetByPollCategoryId(pollCategoryId, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryId.
+		/// </summary>
+		/// <param name="pollCategoryId"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="PollCategory"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual PollCategory GetByPollCategoryId(System.Guid pollCategoryId, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollCategoryId");
+
+			totalCount = -1;
+			PollCategory entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollCategoryProvider.GetByPollCategoryId(transactionManager, pollCategoryId, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryKey.
+		/// </summary>
+		/// <param name="pollCategoryKey"></param>
+		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollCategory> GetByPollCategoryKey(System.String pollCategoryKey)
+		{
+			int count = -1;
+			return GetByPollCategoryKey(pollCategoryKey, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryKey.
+		/// </summary>
+		/// <param name="pollCategoryKey"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollCategory> GetByPollCategoryKey(System.String pollCategoryKey, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollCategoryKey");
+
+			totalCount = -1;
+			TList<PollCategory> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollCategoryProvider.GetByPollCategoryKey(transactionManager, pollCategoryKey, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryTitle.
+		/// </summary>
+		/// <param name="pollCategoryTitle"></param>
+		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollCategory> GetByPollCategoryTitle(System.String pollCategoryTitle)
+		{
+			int count = -1;
+			return GetByPollCategoryTitle(pollCategoryTitle, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryTitle.
+		/// </summary>
+		/// <param name="pollCategoryTitle"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollCategory> GetByPollCategoryTitle(System.String pollCategoryTitle, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollCategoryTitle");
+
+			totalCount = -1;
+			TList<PollCategory> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollCategoryProvider.GetByPollCategoryTitle(transactionManager, pollCategoryTitle, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryIsIndex.
+		/// </summary>
+		/// <param name="pollCategoryIsIndex"></param>
+		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollCategory> GetByPollCategoryIsIndex(System.Nullable<System.Boolean> pollCategoryIsIndex)
+		{
+			int count = -1;
+			return GetByPollCategoryIsIndex(pollCategoryIsIndex, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollCategory objects from the datasource by PollCategoryIsIndex.
+		/// </summary>
+		/// <param name="pollCategoryIsIndex"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollCategory> GetByPollCategoryIsIndex(System.Nullable<System.Boolean> pollCategoryIsIndex, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollCategoryIsIndex");
+
+			totalCount = -1;
+			TList<PollCategory> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollCategoryProvider.GetByPollCategoryIsIndex(transactionManager, pollCategoryIsIndex, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+		#endregion "Get By Index Functions"
+
+	
+		#region Base Method
+		/// <summary>
+		///		Gets all rows from the datasource.
+		/// </summary>		
+		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
+		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
+		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
+		public override TList<PollCategory> GetAll()
+		{
+			int count = -1;
+			return GetAll(0, defaultMaxRecords, out count);
+		}
+		
+		/// <summary>
+		///		Gets all rows from the datasource.
+		/// </summary>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
+		public virtual TList<PollCategory> GetAll(int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetAll");		
+
+			TList<PollCategory> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollCategoryProvider.GetAll(transactionManager, start, pageLength, out totalCount);
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+
+		/// <summary>
+		///	Gets a page of <see cref="PollCategory"/> objects from the datasource.
+		/// </summary>
+		/// <param name="totalCount"></param>
+		/// <returns>Returns an instance of <see cref="TList{PollCategory}"/> class.</returns>		
+		public virtual TList<PollCategory> GetPaged(out int totalCount)
+		{
+			return GetPaged(null, null, 0, defaultMaxRecords, out totalCount);
+		}
+		
+		/// <summary>
+		///	Gets a page of <see cref="PollCategory"/> objects from the datasource.
+		/// </summary>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="PollCategory"/> class.</returns>		
+		public virtual TList<PollCategory> GetPaged(int start, int pageLength, out int totalCount)
+		{
+			return GetPaged(null, null, start, pageLength, out totalCount);
+		}
+				
+		/// <summary>
+		///	Gets a page of <see cref="PollCategory"/> objects from the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="orderBy">The SQL ORDER BY clause.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="PollCategory"/> class.</returns>		
+		public override TList<PollCategory> GetPaged(string whereClause, string orderBy, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetPaged");		
+			
+			TList<PollCategory> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollCategoryProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		
+		/// <summary>
+		///	Count of records returned by GetPaged overloads
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Number of records returned by GetPaged overloads.</returns>
+		public int GetTotalItems(string whereClause, out int totalCount)
+		{
+			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
+			
+			return totalCount;
+		}
+		
+		/// <summary>
+		///	Find rows using a SQL Where clause (filter) in the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
+		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
+		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
+		public virtual TList<PollCategory> Find(string whereClause)
+		{
+			int count = -1;
+			return Find(whereClause, 0, defaultMaxRecords, out count);
+		}
+
+		/// <summary>
+		///	Find rows using a SQL Where clause (filter) in the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
+		public override TList<PollCategory> Find(string whereClause, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("Find");		
+
+			TList<PollCategory> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollCategoryProvider.Find(transactionManager, whereClause, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		#endregion "Base Method"
+	
+		#region Find By Method
+		
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
+		public virtual TList<PollCategory> Find(IFilterParameterCollection parameters)
+		{
+			return Find(parameters, null);
+		} 
+
+
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
+		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
+		public virtual TList<PollCategory> Find(IFilterParameterCollection parameters, string orderBy)
+		{
+			int count = 0;
+			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
+		} 
+
+
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="count">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
+		public virtual TList<PollCategory> Find(IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
+		{
+			SecurityContext.IsAuthorized("Find");		
+
+			TransactionManager transactionManager = null;
+			TList<PollCategory> list = null;
+			count = -1;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollCategoryProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		#endregion "Find By Method"
+		
+		#region Insert Methods
+
+		/// <summary>
+		/// Inserts a PollCategory object persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.		
+		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity"><see cref="galvaren.Entities.PollCategory"/> instance</param>
+		[DataObjectMethod(DataObjectMethodType.Insert)]
+		public override bool Insert(PollCategory entity)
+		{
+			SecurityContext.IsAuthorized("Insert");
+	
+			if (!entity.IsValid)			
+				throw new EntityNotValidException(entity, "Insert", entity.Error);
+	
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollCategoryProvider.Insert(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// Inserts a PollCategory object persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.		
+		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection">TList<PollCategory> instance</param>
+		[DataObjectMethod(DataObjectMethodType.Insert)]
+		public virtual TList<PollCategory> Insert(TList<PollCategory> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Insert");		
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
+			
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+							
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollCategoryProvider.Insert(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		#endregion "Insert Methods"
+
+		#region Update Methods
+		/// <summary>
+		/// Updates an existing PollCategory object persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.
+		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity">A PollCategory object containing records to be updated.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool Update(PollCategory entity)
+		{
+			SecurityContext.IsAuthorized("Update");		
+		
+			if (!entity.IsValid)			
+				throw new EntityNotValidException(entity, "Update", entity.Error);	
+				
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollCategoryProvider.Update(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// Updates a list of PollCategory objects persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.
+		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection">A collection of PollCategory objects to be updated.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual TList<PollCategory> Update(TList<PollCategory> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Update");		
+
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
+				
+			TransactionManager transactionManager = null;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollCategoryProvider.Update(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		#endregion "Update Methods"
+
+		#region Save Functions
+		
+		/// <summary>
+		/// Saves a PollCategory object persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.
+		/// If the message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
+		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity"></param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override PollCategory Save(PollCategory entity)
+		{
+			SecurityContext.IsAuthorized("Save");
+			
+			if (!entity.IsValid)
+				throw new EntityNotValidException(entity, "Save", entity.Error);
+				
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollCategoryProvider.Save(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entity;
+		}
+
+		/// <summary>
+		/// Save a list of PollCategory objects persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.
+		/// If one message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
+		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection"></param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual TList<PollCategory> Save(TList<PollCategory> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Save");
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
+
+			TransactionManager transactionManager = null;
+				
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollCategoryProvider.Save(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+
+		#endregion
+
+		#region Delete Methods
+		
+		/// <summary>
+		/// <para>Deletes a PollCategory object from the datasource.</para>
+		/// </summary>
+		/// <param name="entity"></param>
+		/// <returns>Returns true if operation suceeded.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public override bool Delete(PollCategory entity)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			if (!entity.IsValid)
+				throw new EntityNotValidException(entity, "Delete", entity.Error);
+			
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollCategoryProvider.Delete(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// <para>Deletes a TList::<PollCategory/> collection object from the datasource.</para>
+		/// </summary>
+		/// <param name="entityCollection"></param>
+		/// <returns>Returns the collection that was deleted.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public virtual TList<PollCategory> Delete(TList<PollCategory> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
+		
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollCategoryProvider.Delete(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		
+
+		/// <summary>
+		/// 	Deletes a <see cref="PollCategory"/> object from the datasource.
+		/// </summary>
+		public bool Delete(PollCategoryKey key)
+		{
+			return Delete(key.PollCategoryId);
+		}
+
+		/// <summary>
+		/// 	Deletes a <see cref="PollCategory"/> object from the datasource.
+		/// </summary>
+		/// <param name="pollCategoryId"></param>
+		/// <returns>Returns true if operation suceeded.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public virtual bool Delete(System.Guid pollCategoryId)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollCategoryProvider.Delete(transactionManager, pollCategoryId);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		#endregion
+
+			
+		#region DeepLoad By Index Functions
+		
+		/// <summary>
+		/// Gets a <see cref="PollCategory"/> object from the datasourceby its primary key.
+		/// The result is returned as a Composite.
+		/// </summary>
+		/// <param name="pollCategoryId"></param>
+		/// <returns>Returns a typed <see cref="PollCategory"/> instance.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual PollCategory DeepLoadByPollCategoryId(System.Guid pollCategoryId, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			SecurityContext.IsAuthorized("DeepLoadByPollCategoryId");
+			
+			bool hasTransaction = ConnectionScope.Current.HasTransaction;
+			
+			PollCategory entity = GetByPollCategoryId(pollCategoryId);
+			
+			if (entity != null)
+				DeepLoad(entity, deep, deepLoadType, childTypes);
+				
+
+			return entity;
+		}
+		
+		#endregion "DeepLoad By Index Functions"
+
+		#region DeepLoad
+		/// <summary>
+		/// <summary>
+		///	Deep Loads the <see cref="PollCategory"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="PollCategory"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(PollCategory entity)
+		{
+			this.DeepLoad(entity, false, DeepLoadType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Loads the <see cref="PollCategory"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="PollCategory"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(PollCategory entity, bool deep)
+		{
+			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
+		}
+
+
+		/// <summary>
+		///	Deep Loads the <see cref="PollCategory"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="PollCategory"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(PollCategory entity, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepLoad");
+			
+			TransactionManager transactionManager = null;
+						
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollCategoryProvider.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
+			}
+			catch(Exception ex)
+			{			
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+		}
+	
+		/// <summary>
+		///	Deep Loads a collection of <see cref="PollCategory"/> objects.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{PollCategory}"/> object to load.</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(TList<PollCategory> entityCollection)
+		{
+			this.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Loads a collection of <see cref="PollCategory"/> objects.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{PollCategory}"/> object to load.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(TList<PollCategory> entityCollection, bool deep)
+		{
+			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren);
+		}
+
+		/// <summary>
+		///	Deep Loads the <see cref="PollCategory"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{PollCategory}"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
+		[DataObjectMethod(DataObjectMethodType.Select, false)]
+		public override void DeepLoad(TList<PollCategory> entityCollection, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepLoad");
+			
+			TransactionManager transactionManager = null;
+			
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+					
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollCategoryProvider.DeepLoad(transactionManager, entityCollection, deep, deepLoadType, childTypes);
+			}
+			catch(Exception ex)
+			{			
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+		}
+		#endregion "DeepLoad"
+		
+		#region DeepSave
+		/// <summary>
+		/// <summary>
+		///	Deep Save the <see cref="PollCategory"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entity"><see cref="PollCategory"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(PollCategory entity)
+		{
+			return DeepSave(entity, DeepSaveType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="PollCategory"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entity"><see cref="PollCategory"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deepSaveType">DeepSave Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepSave</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(PollCategory entity, DeepSaveType deepSaveType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepSave");
+			
+			// Continue with validation
+			if (!entity.IsValid)
+			{
+				throw new EntityNotValidException(entity, "DeepSave");
+			}
+					
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();		
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollCategoryProvider.DeepSave(transactionManager, entity, deepSaveType, childTypes);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return retVal;
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="PollCategory"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="PollCategory"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual bool DeepSave(TList<PollCategory> entityCollection)
+		{
+			return DeepSave(entityCollection, DeepSaveType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="PollCategory"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="PollCategory"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deepSaveType">DeepSave Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepSave</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(TList<PollCategory> entityCollection, DeepSaveType deepSaveType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepSave");
+			
+			// Continue with validation
+			if (!entityCollection.IsValid)
+			{
+				throw new EntityNotValidException(entityCollection, "DeepSave");
+			}
+					
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();		
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollCategoryProvider.DeepSave(transactionManager, entityCollection, deepSaveType, childTypes);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return retVal;
+		}
+
+		#endregion
+
+
+		#region Misc
+		
+		private static SecurityContext<PollCategory> securityContext = new SecurityContext<PollCategory>();
+		
+		///<summary>
+		///	The exception policy used when handling exceptions in this layer.		
+		///</summary>
+		private static readonly string layerExceptionPolicy = "NoneExceptionPolicy";
+		
+		///<summary>
+		///	Indicates if a datasource transaction must be set in the current thread by default.		
+		///</summary>
+		private static readonly bool noTranByDefault = false;
+		
+		///<summary>
+		///	The default number of records to return when using GetPaged... and Find methods if you do not specify the pageLength or maximumRows parameter.
+		///</summary>
+		private static readonly int defaultMaxRecords = 10000;
+		#endregion
+	}
+}

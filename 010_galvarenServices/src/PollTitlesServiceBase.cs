@@ -1,0 +1,1221 @@
+#region Using Directives
+using System;
+using System.Data;
+using System.ComponentModel;
+using System.Security;
+using System.Security.Permissions;
+
+
+using galvaren.Data;
+using galvaren.Data.Bases;
+using galvaren.Entities;
+#endregion
+
+namespace galvaren.Services
+{
+	/// <summary>
+	/// This class is the service base class for the PollTitles business entity. 
+	/// All custom logic goes into the Service class.
+	/// </summary>	
+	[CLSCompliant(true)]
+	[DataObject]
+	public class PollTitlesServiceBase : ServiceBase<PollTitles, PollTitlesKey>
+	{	
+		///<summary>
+		/// Creates a new <see cref="PollTitlesServiceBase"></see> instance.
+		///</summary>		
+		public PollTitlesServiceBase()
+		{		
+		}
+		
+		
+		///<summary>
+		/// Returns an instance of <see cref="SecurityContext{PollTitles}"/>
+		///</summary>
+		///<remarks>
+		///	<seealso cref="SecurityContext{PollTitles}"/>
+		///</remarks>
+		public static SecurityContext<PollTitles> SecurityContext
+		{
+			get
+			{
+				return securityContext;
+			}
+		}
+		
+		#region Get By Index Functions
+	
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleId index key.
+		/// </summary>		
+		/// <param name="key"></param>
+		/// <returns>Returns an instance of <see cref="PollTitles"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public override PollTitles Get(PollTitlesKey key)
+		{
+			return GetByPollTitleId(key.PollTitleId);
+		}
+		
+
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleId.
+		/// </summary>
+		/// <param name="pollTitleId"></param>
+		/// <returns>Returns an instance of <see cref="PollTitles"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual PollTitles GetByPollTitleId(System.Guid pollTitleId)
+		{
+			int count = -1;
+			return GetByPollTitleId(pollTitleId, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleId.
+		/// </summary>
+		/// <param name="pollTitleId"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="PollTitles"/> class.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual PollTitles GetByPollTitleId(System.Guid pollTitleId, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollTitleId");
+
+			totalCount = -1;
+			PollTitles entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollTitlesProvider.GetByPollTitleId(transactionManager, pollTitleId, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollTitles objects from the datasource by PollCategoryId.
+		/// </summary>
+		/// <param name="pollCategoryId"></param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollCategoryId(System.Nullable<System.Guid> pollCategoryId)
+		{
+			int count = -1;
+			return GetByPollCategoryId(pollCategoryId, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollCategoryId.
+		/// </summary>
+		/// <param name="pollCategoryId"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollCategoryId(System.Nullable<System.Guid> pollCategoryId, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollCategoryId");
+
+			totalCount = -1;
+			TList<PollTitles> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollTitlesProvider.GetByPollCategoryId(transactionManager, pollCategoryId, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleKey.
+		/// </summary>
+		/// <param name="pollTitleKey"></param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleKey(System.String pollTitleKey)
+		{
+			int count = -1;
+			return GetByPollTitleKey(pollTitleKey, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleKey.
+		/// </summary>
+		/// <param name="pollTitleKey"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleKey(System.String pollTitleKey, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollTitleKey");
+
+			totalCount = -1;
+			TList<PollTitles> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollTitlesProvider.GetByPollTitleKey(transactionManager, pollTitleKey, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleTitle.
+		/// </summary>
+		/// <param name="pollTitleTitle"></param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleTitle(System.String pollTitleTitle)
+		{
+			int count = -1;
+			return GetByPollTitleTitle(pollTitleTitle, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleTitle.
+		/// </summary>
+		/// <param name="pollTitleTitle"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleTitle(System.String pollTitleTitle, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollTitleTitle");
+
+			totalCount = -1;
+			TList<PollTitles> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollTitlesProvider.GetByPollTitleTitle(transactionManager, pollTitleTitle, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleIsNeed.
+		/// </summary>
+		/// <param name="pollTitleIsNeed"></param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleIsNeed(System.Nullable<bool> pollTitleIsNeed)
+		{
+			int count = -1;
+			return GetByPollTitleIsNeed(pollTitleIsNeed, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleIsNeed.
+		/// </summary>
+		/// <param name="pollTitleIsNeed"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleIsNeed(System.Nullable<bool> pollTitleIsNeed, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollTitleIsNeed");
+
+			totalCount = -1;
+			TList<PollTitles> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollTitlesProvider.GetByPollTitleIsNeed(transactionManager, pollTitleIsNeed, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+				/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleIsCheck.
+		/// </summary>
+		/// <param name="pollTitleIsCheck"></param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleIsCheck(System.Nullable<bool> pollTitleIsCheck)
+		{
+			int count = -1;
+			return GetByPollTitleIsCheck(pollTitleIsCheck, 0, defaultMaxRecords, out count);			
+		}
+		
+		/// <summary>
+		///	Gets PollTitles objects from the datasource by PollTitleIsCheck.
+		/// </summary>
+		/// <param name="pollTitleIsCheck"></param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual TList<PollTitles> GetByPollTitleIsCheck(System.Nullable<bool> pollTitleIsCheck, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetByPollTitleIsCheck");
+
+			totalCount = -1;
+			TList<PollTitles> entity = null;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				entity = dataProvider.PollTitlesProvider.GetByPollTitleIsCheck(transactionManager, pollTitleIsCheck, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			return entity;
+		}
+		#endregion "Get By Index Functions"
+
+	
+		#region Base Method
+		/// <summary>
+		///		Gets all rows from the datasource.
+		/// </summary>		
+		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
+		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
+		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
+		public override TList<PollTitles> GetAll()
+		{
+			int count = -1;
+			return GetAll(0, defaultMaxRecords, out count);
+		}
+		
+		/// <summary>
+		///		Gets all rows from the datasource.
+		/// </summary>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
+		public virtual TList<PollTitles> GetAll(int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetAll");		
+
+			TList<PollTitles> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollTitlesProvider.GetAll(transactionManager, start, pageLength, out totalCount);
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+
+		/// <summary>
+		///	Gets a page of <see cref="PollTitles"/> objects from the datasource.
+		/// </summary>
+		/// <param name="totalCount"></param>
+		/// <returns>Returns an instance of <see cref="TList{PollTitles}"/> class.</returns>		
+		public virtual TList<PollTitles> GetPaged(out int totalCount)
+		{
+			return GetPaged(null, null, 0, defaultMaxRecords, out totalCount);
+		}
+		
+		/// <summary>
+		///	Gets a page of <see cref="PollTitles"/> objects from the datasource.
+		/// </summary>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="PollTitles"/> class.</returns>		
+		public virtual TList<PollTitles> GetPaged(int start, int pageLength, out int totalCount)
+		{
+			return GetPaged(null, null, start, pageLength, out totalCount);
+		}
+				
+		/// <summary>
+		///	Gets a page of <see cref="PollTitles"/> objects from the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="orderBy">The SQL ORDER BY clause.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns an instance of <see cref="PollTitles"/> class.</returns>		
+		public override TList<PollTitles> GetPaged(string whereClause, string orderBy, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("GetPaged");		
+			
+			TList<PollTitles> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollTitlesProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+				
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		
+		/// <summary>
+		///	Count of records returned by GetPaged overloads
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Number of records returned by GetPaged overloads.</returns>
+		public int GetTotalItems(string whereClause, out int totalCount)
+		{
+			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
+			
+			return totalCount;
+		}
+		
+		/// <summary>
+		///	Find rows using a SQL Where clause (filter) in the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
+		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
+		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
+		public virtual TList<PollTitles> Find(string whereClause)
+		{
+			int count = -1;
+			return Find(whereClause, 0, defaultMaxRecords, out count);
+		}
+
+		/// <summary>
+		///	Find rows using a SQL Where clause (filter) in the datasource.
+		/// </summary>
+		/// <param name="whereClause">The SQL WHERE clause.</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="totalCount">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
+		public override TList<PollTitles> Find(string whereClause, int start, int pageLength, out int totalCount)
+		{
+			SecurityContext.IsAuthorized("Find");		
+
+			TList<PollTitles> list = null;
+			totalCount = -1;
+			TransactionManager transactionManager = null;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollTitlesProvider.Find(transactionManager, whereClause, start, pageLength, out totalCount);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		#endregion "Base Method"
+	
+		#region Find By Method
+		
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
+		public virtual TList<PollTitles> Find(IFilterParameterCollection parameters)
+		{
+			return Find(parameters, null);
+		} 
+
+
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
+		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
+		public virtual TList<PollTitles> Find(IFilterParameterCollection parameters, string orderBy)
+		{
+			int count = 0;
+			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
+		} 
+
+
+		/// <summary>
+		///	Find rows using dynamic parameters in the datasource.
+		/// </summary>
+		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
+		///</param>
+		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
+		/// <param name="start">Row number at which to start reading.</param>
+		/// <param name="pageLength">Number of rows to return.</param>
+		/// <param name="count">Total number of rows</param>
+		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
+		public virtual TList<PollTitles> Find(IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
+		{
+			SecurityContext.IsAuthorized("Find");		
+
+			TransactionManager transactionManager = null;
+			TList<PollTitles> list = null;
+			count = -1;
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				list = dataProvider.PollTitlesProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count);
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return list;
+		}
+		
+		#endregion "Find By Method"
+		
+		#region Insert Methods
+
+		/// <summary>
+		/// Inserts a PollTitles object persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.		
+		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity"><see cref="galvaren.Entities.PollTitles"/> instance</param>
+		[DataObjectMethod(DataObjectMethodType.Insert)]
+		public override bool Insert(PollTitles entity)
+		{
+			SecurityContext.IsAuthorized("Insert");
+	
+			if (!entity.IsValid)			
+				throw new EntityNotValidException(entity, "Insert", entity.Error);
+	
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollTitlesProvider.Insert(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// Inserts a PollTitles object persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.		
+		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection">TList<PollTitles> instance</param>
+		[DataObjectMethod(DataObjectMethodType.Insert)]
+		public virtual TList<PollTitles> Insert(TList<PollTitles> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Insert");		
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
+			
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+							
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollTitlesProvider.Insert(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		#endregion "Insert Methods"
+
+		#region Update Methods
+		/// <summary>
+		/// Updates an existing PollTitles object persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.
+		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity">A PollTitles object containing records to be updated.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool Update(PollTitles entity)
+		{
+			SecurityContext.IsAuthorized("Update");		
+		
+			if (!entity.IsValid)			
+				throw new EntityNotValidException(entity, "Update", entity.Error);	
+				
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollTitlesProvider.Update(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// Updates a list of PollTitles objects persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.
+		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection">A collection of PollTitles objects to be updated.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual TList<PollTitles> Update(TList<PollTitles> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Update");		
+
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
+				
+			TransactionManager transactionManager = null;
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollTitlesProvider.Update(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		#endregion "Update Methods"
+
+		#region Save Functions
+		
+		/// <summary>
+		/// Saves a PollTitles object persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.
+		/// If the message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
+		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entity"></param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override PollTitles Save(PollTitles entity)
+		{
+			SecurityContext.IsAuthorized("Save");
+			
+			if (!entity.IsValid)
+				throw new EntityNotValidException(entity, "Save", entity.Error);
+				
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollTitlesProvider.Save(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entity;
+		}
+
+		/// <summary>
+		/// Save a list of PollTitles objects persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.
+		/// If one message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
+		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
+		/// </summary>
+		/// <param name="entityCollection"></param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual TList<PollTitles> Save(TList<PollTitles> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Save");
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
+
+			TransactionManager transactionManager = null;
+				
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollTitlesProvider.Save(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+
+		#endregion
+
+		#region Delete Methods
+		
+		/// <summary>
+		/// <para>Deletes a PollTitles object from the datasource.</para>
+		/// </summary>
+		/// <param name="entity"></param>
+		/// <returns>Returns true if operation suceeded.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public override bool Delete(PollTitles entity)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			if (!entity.IsValid)
+				throw new EntityNotValidException(entity, "Delete", entity.Error);
+			
+			TransactionManager transactionManager = null;
+			bool retVal = false;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollTitlesProvider.Delete(transactionManager, entity);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		/// <summary>
+		/// <para>Deletes a TList::<PollTitles/> collection object from the datasource.</para>
+		/// </summary>
+		/// <param name="entityCollection"></param>
+		/// <returns>Returns the collection that was deleted.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public virtual TList<PollTitles> Delete(TList<PollTitles> entityCollection)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			if (!entityCollection.IsValid)
+				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
+		
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollTitlesProvider.Delete(transactionManager, entityCollection);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return entityCollection;
+		}
+		
+
+		/// <summary>
+		/// 	Deletes a <see cref="PollTitles"/> object from the datasource.
+		/// </summary>
+		public bool Delete(PollTitlesKey key)
+		{
+			return Delete(key.PollTitleId);
+		}
+
+		/// <summary>
+		/// 	Deletes a <see cref="PollTitles"/> object from the datasource.
+		/// </summary>
+		/// <param name="pollTitleId"></param>
+		/// <returns>Returns true if operation suceeded.</returns>
+		[DataObjectMethod(DataObjectMethodType.Delete)]
+		public virtual bool Delete(System.Guid pollTitleId)
+		{
+			SecurityContext.IsAuthorized("Delete");
+			
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+			
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollTitlesProvider.Delete(transactionManager, pollTitleId);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();					
+			}
+			catch (Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+
+			return retVal;
+		}
+
+		#endregion
+
+			
+		#region DeepLoad By Index Functions
+		
+		/// <summary>
+		/// Gets a <see cref="PollTitles"/> object from the datasourceby its primary key.
+		/// The result is returned as a Composite.
+		/// </summary>
+		/// <param name="pollTitleId"></param>
+		/// <returns>Returns a typed <see cref="PollTitles"/> instance.</returns>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual PollTitles DeepLoadByPollTitleId(System.Guid pollTitleId, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			SecurityContext.IsAuthorized("DeepLoadByPollTitleId");
+			
+			bool hasTransaction = ConnectionScope.Current.HasTransaction;
+			
+			PollTitles entity = GetByPollTitleId(pollTitleId);
+			
+			if (entity != null)
+				DeepLoad(entity, deep, deepLoadType, childTypes);
+				
+
+			return entity;
+		}
+		
+		#endregion "DeepLoad By Index Functions"
+
+		#region DeepLoad
+		/// <summary>
+		/// <summary>
+		///	Deep Loads the <see cref="PollTitles"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="PollTitles"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(PollTitles entity)
+		{
+			this.DeepLoad(entity, false, DeepLoadType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Loads the <see cref="PollTitles"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="PollTitles"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(PollTitles entity, bool deep)
+		{
+			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
+		}
+
+
+		/// <summary>
+		///	Deep Loads the <see cref="PollTitles"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entity"><see cref="PollTitles"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(PollTitles entity, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepLoad");
+			
+			TransactionManager transactionManager = null;
+						
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollTitlesProvider.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
+			}
+			catch(Exception ex)
+			{			
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+		}
+	
+		/// <summary>
+		///	Deep Loads a collection of <see cref="PollTitles"/> objects.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{PollTitles}"/> object to load.</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(TList<PollTitles> entityCollection)
+		{
+			this.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Loads a collection of <see cref="PollTitles"/> objects.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{PollTitles}"/> object to load.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		[DataObjectMethod(DataObjectMethodType.Select)]
+		public virtual void DeepLoad(TList<PollTitles> entityCollection, bool deep)
+		{
+			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren);
+		}
+
+		/// <summary>
+		///	Deep Loads the <see cref="PollTitles"/> object.
+		///	This method will load all it's child properties. It basically
+		/// traverse the graph and loads the entire hierarchy. Use this
+		/// method wisely to load the object as a whole so that all properties
+		/// get filled with the desired entity from the datasource.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="TList{PollTitles}"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deep">Loads the complete object graph hierarchy</param>
+		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
+		[DataObjectMethod(DataObjectMethodType.Select, false)]
+		public override void DeepLoad(TList<PollTitles> entityCollection, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepLoad");
+			
+			TransactionManager transactionManager = null;
+			
+			try
+			{
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+					
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				dataProvider.PollTitlesProvider.DeepLoad(transactionManager, entityCollection, deep, deepLoadType, childTypes);
+			}
+			catch(Exception ex)
+			{			
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+		}
+		#endregion "DeepLoad"
+		
+		#region DeepSave
+		/// <summary>
+		/// <summary>
+		///	Deep Save the <see cref="PollTitles"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entity"><see cref="PollTitles"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(PollTitles entity)
+		{
+			return DeepSave(entity, DeepSaveType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="PollTitles"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entity"><see cref="PollTitles"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deepSaveType">DeepSave Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepSave</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(PollTitles entity, DeepSaveType deepSaveType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepSave");
+			
+			// Continue with validation
+			if (!entity.IsValid)
+			{
+				throw new EntityNotValidException(entity, "DeepSave");
+			}
+					
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();		
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollTitlesProvider.DeepSave(transactionManager, entity, deepSaveType, childTypes);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return retVal;
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="PollTitles"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="PollTitles"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public virtual bool DeepSave(TList<PollTitles> entityCollection)
+		{
+			return DeepSave(entityCollection, DeepSaveType.IncludeChildren);
+		}
+		
+		/// <summary>
+		///	Deep Save the <see cref="PollTitles"/> object.
+		///	This method will Save all it's child properties. It basically
+		/// traverse the graph and saves the entire hierarchy.
+		/// </summary>
+		/// <param name="entityCollection"><see cref="PollTitles"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
+		/// <param name="deepSaveType">DeepSave Property Inclusion type</param>
+		/// <param name="childTypes">Type of members to include in the DeepSave</param>
+		[DataObjectMethod(DataObjectMethodType.Update)]
+		public override bool DeepSave(TList<PollTitles> entityCollection, DeepSaveType deepSaveType, params System.Type[] childTypes)
+		{
+			// Security Context
+			SecurityContext.IsAuthorized("DeepSave");
+			
+			// Continue with validation
+			if (!entityCollection.IsValid)
+			{
+				throw new EntityNotValidException(entityCollection, "DeepSave");
+			}
+					
+			bool retVal = false;
+			TransactionManager transactionManager = null;
+
+			try
+			{				
+				bool hasTransaction = ConnectionScope.Current.HasTransaction;
+				transactionManager = ConnectionScope.ValidateOrCreateTransaction();		
+				
+				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
+				retVal = dataProvider.PollTitlesProvider.DeepSave(transactionManager, entityCollection, deepSaveType, childTypes);
+				
+				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Commit();
+			}
+			catch(Exception ex)
+			{
+				if (transactionManager != null && transactionManager.IsOpen)
+					transactionManager.Rollback();
+					
+				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
+					throw;
+			}
+			
+			return retVal;
+		}
+
+		#endregion
+
+
+		#region Misc
+		
+		private static SecurityContext<PollTitles> securityContext = new SecurityContext<PollTitles>();
+		
+		///<summary>
+		///	The exception policy used when handling exceptions in this layer.		
+		///</summary>
+		private static readonly string layerExceptionPolicy = "NoneExceptionPolicy";
+		
+		///<summary>
+		///	Indicates if a datasource transaction must be set in the current thread by default.		
+		///</summary>
+		private static readonly bool noTranByDefault = false;
+		
+		///<summary>
+		///	The default number of records to return when using GetPaged... and Find methods if you do not specify the pageLength or maximumRows parameter.
+		///</summary>
+		private static readonly int defaultMaxRecords = 10000;
+		#endregion
+	}
+}
