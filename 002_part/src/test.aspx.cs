@@ -135,7 +135,7 @@ public partial class Admin_test : System.Web.UI.Page
             //显示个人简历
             VUserJobParameterBuilder pb = new VUserJobParameterBuilder();
             VList<VUserJob> vujlist = new VList<VUserJob>();
-            pb.Append(VUserJobColumn.ID , GridView1.DataKeys[e.NewSelectedIndex].Value.ToString());
+            pb.Append(VUserJobColumn.UserJobId , GridView1.DataKeys[e.NewSelectedIndex].Value.ToString());
             vujlist = vujs.Find(pb.GetParameters());
             if (vujlist.Count > 0)
             {

@@ -250,7 +250,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
 
                     galvaren.Services.VEducationService es = new VEducationService();
                     galvaren.Data.Bases.VEducationParameterBuilder ew = new VEducationParameterBuilder();
-                    ew.Append(VEducationColumn.UserResumeID, lresume[0].UserResumeId.ToString());
+                    ew.Append(VEducationColumn.UserResumeId, lresume[0].UserResumeId.ToString());
                     DataList2.DataSource = es.Find(ew.GetParameters());
                     DataList2.DataBind();
                 }
@@ -651,7 +651,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
 
                             galvaren.Services.VEducationService es = new VEducationService();
                             galvaren.Data.Bases.VEducationParameterBuilder ew = new VEducationParameterBuilder();
-                            ew.Append(VEducationColumn.UserResumeID, ((System.Web.UI.WebControls.Label)ggr.FindControl("lbid")).Text);
+                            ew.Append(VEducationColumn.UserResumeId, ((System.Web.UI.WebControls.Label)ggr.FindControl("lbid")).Text);
                             dl2.DataSource = es.Find(ew.GetParameters());
                             dl2.DataBind();
                         }

@@ -59,7 +59,7 @@ public class ActivityNews : System.Web.UI.Page
                 TList<News> nsList = new TList<News>();
                 int totalCount;
                 NewsParameterBuilder paramNews = new NewsParameterBuilder();
-                paramNews.Append(NewsColumn.NewsCategoryId, li[0].NcategoryId.ToString());
+                paramNews.Append(NewsColumn.NcategoryId, li[0].NcategoryId.ToString());
                 nsList=ns.Find(
                     paramNews.GetParameters(),
                    "NewsInsertTime desc",

@@ -59,8 +59,8 @@ public class searchresult : global::System.Web.UI.Page, global::System.Web.Sessi
                 TList<News> newsList = new TList<News>();
                 NewsParameterBuilder builder = new NewsParameterBuilder();
                 builder.Junction = SqlUtil.OR;
-                builder.Append(NewsColumn.Title, "*" + keyword + "*");
-                builder.Append(NewsColumn.Content, "*" + keyword + "*");
+                builder.Append(NewsColumn.NewsTitle, "*" + keyword + "*");
+                builder.Append(NewsColumn.NewsContent, "*" + keyword + "*");
                 newsList = ns.Find(builder.GetParameters());
                 if (newsList.Count > 0) {
                     DataList1.DataSource = newsList;

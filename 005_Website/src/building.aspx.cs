@@ -71,7 +71,7 @@ public partial class building : System.Web.UI.Page
             {
                 int count=0;
                 galvaren.Data.Bases.NewsParameterBuilder param = new galvaren.Data.Bases.NewsParameterBuilder();
-                param.Append(NewsColumn.NewsCategoryId, tlist[0].NcategoryId.ToString());
+                param.Append(NewsColumn.NcategoryId, tlist[0].NcategoryId.ToString());
                 dl.DataSource = ns.Find(param.GetParameters(), "NewsInsertTime desc", 0, len, out count);
                 dl.DataBind();
             }

@@ -11,7 +11,6 @@ using galvaren.Data.Bases;
 using galvaren.Services;
 using System.Web.UI.WebControls.WebParts;
 using AjaxControlToolkit;
-using galvaren.Data.Internal;
 public partial class jobcrop : System.Web.UI.Page
 {
     #region
@@ -190,7 +189,7 @@ public partial class jobcrop : System.Web.UI.Page
             {
                 jps.Append(JobInfoColumn.JobCity, ddlJobCity.SelectedValue);
             }
-            jps.Append(JobInfoColumn.CType, "start");
+            jps.Append(JobInfoColumn.JobProjectKey, "start");
             GridView1.DataSource=jis.Find(jps.GetParameters(), "JobStartTime desc");
             GridView1.DataBind();
         }

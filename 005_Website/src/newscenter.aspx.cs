@@ -65,7 +65,7 @@ public partial class newscenter : System.Web.UI.Page
             {
                 TList<News> list = new galvaren.Entities.TList<News>();
                 galvaren.Data.Bases.NewsParameterBuilder param = new galvaren.Data.Bases.NewsParameterBuilder();
-                param.Append(NewsColumn.NewsCategoryId, tlist[0].NcategoryId.ToString());
+                param.Append(NewsColumn.NcategoryId, tlist[0].NcategoryId.ToString());
                 list = ns.Find(param.GetParameters(), "NewsInsertTime desc", 0, 5, out count);
                 dl.DataSource = list;
                 dl.DataBind();

@@ -109,7 +109,7 @@ public partial class index : System.Web.UI.Page
         {
             LinksService ls = new LinksService();
             LinksParameterBuilder lpb = new LinksParameterBuilder();
-            lpb.Append(LinksColumn.UsePosition, "true");
+            lpb.Append(LinksColumn.LinkIsActive, "true");
             TList<Links> ls_list = new TList<Links>();
             ls_list = ls.Find(lpb.GetParameters());
             if (ls_list.Count > 0)
@@ -181,7 +181,7 @@ public partial class index : System.Web.UI.Page
                 int count = 0;
                 NewsParameterBuilder npb = new NewsParameterBuilder();
                 npb.Append(NewsColumn.NcategoryId, news_list[0].NcategoryId.ToString());
-                npb.Append(NewsColumn.UsePosition, "true");
+                npb.Append(NewsColumn.NewsIsIndex, "true");
                 DataList1.DataSource = ns.Find(npb.GetParameters(), "NewsInsertTime desc", 0, 7, out count);
 
                 DataList1.DataBind();
@@ -200,7 +200,7 @@ public partial class index : System.Web.UI.Page
                 int count = 0;
                 NewsParameterBuilder npb = new NewsParameterBuilder();
                 npb.Append(NewsColumn.NcategoryId, news_list[0].NcategoryId.ToString());
-                npb.Append(NewsColumn.UsePosition, "true");
+                npb.Append(NewsColumn.NewsIsIndex, "true");
                 DataList2.DataSource = ns.Find(npb.GetParameters(), "NewsInsertTime desc", 0, 7, out count);
 
                 DataList2.DataBind();

@@ -1,7 +1,7 @@
 using System;
 using System.Data.Common;
 
-namespace galvaren.Data
+namespace galvaren.Data.Bases
 {
 	/// <summary>
 	/// The command a provider is about to run or has run, for the DataRequesting and DataRequested events.

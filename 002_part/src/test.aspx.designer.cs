@@ -1,0 +1,46 @@
+public partial class Admin_test {
+    /// <summary>
+    /// FormView1 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.FormView FormView1;
+    
+    /// <summary>
+    /// GridView1 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.GridView GridView1;
+    
+    /// <summary>
+    /// Panel1 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.Panel Panel1;
+    
+    /// <summary>
+    /// chkall 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.CheckBox chkall;
+    
+    /// <summary>
+    /// pldownload 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.Panel pldownload;
+}

@@ -1,0 +1,19 @@
+public partial class Admin_zhaopinedit {
+    /// <summary>
+    /// HyperLink1 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.HyperLink HyperLink1;
+    
+    /// <summary>
+    /// HyperLink2 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.HyperLink HyperLink2;
+}

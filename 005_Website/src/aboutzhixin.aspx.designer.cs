@@ -1,0 +1,19 @@
+public partial class aboutzhixin {
+    /// <summary>
+    /// FormView1 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.FormView FormView1;
+    
+    /// <summary>
+    /// FormView2 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.FormView FormView2;
+}

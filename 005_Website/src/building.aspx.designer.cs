@@ -1,0 +1,64 @@
+public partial class building {
+    /// <summary>
+    /// DataList1 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.DataList DataList1;
+    
+    /// <summary>
+    /// FormView2 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.FormView FormView2;
+    
+    /// <summary>
+    /// dldbxm 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.DataList dldbxm;
+    
+    /// <summary>
+    /// dlwygl 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.DataList dlwygl;
+    
+    /// <summary>
+    /// dlzcgl 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.DataList dlzcgl;
+    
+    /// <summary>
+    /// dlzsxm 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.DataList dlzsxm;
+    
+    /// <summary>
+    /// dlzxdt 控件。
+    /// </summary>
+    /// <remarks>
+    /// 自动生成的字段定义。
+    /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
+    /// </remarks>
+    protected global::System.Web.UI.WebControls.DataList dlzxdt;
+}
