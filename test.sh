@@ -1,7 +1,8 @@
 #!/bin/bash
-# Builds everything and runs the tests against the MariaDB of start-db.sh, stopped after.
+# Builds everything, starts the site (./start.sh: MariaDB, fastcgi-mono-server4, nginx),
+# runs the tests against it, and stops it after.
 set -e
 cd "$(dirname "$0")"
-./start-db.sh
-trap ./stop-db.sh EXIT
+./start.sh
+trap ./stop.sh EXIT
 dotnet test galvaren.sln

@@ -1605,3 +1605,6 @@ DELIMITER ;
 CREATE USER IF NOT EXISTS 'galvaren'@'127.0.0.1' IDENTIFIED BY 'galvaren';
 GRANT ALL PRIVILEGES ON dbo.* TO 'galvaren'@'127.0.0.1';
 GRANT SELECT ON mysql.proc TO 'galvaren'@'127.0.0.1';
+
+-- The administrator a new install signs in with (README): admin / admin888.
+INSERT INTO dbo.AdminUser (AdminUserID, AdminUserName, AdminUserPassword) VALUES ('5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'admin', 'admin888');

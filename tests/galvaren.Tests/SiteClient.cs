@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+
+namespace galvaren.Tests
+{
+	/// <summary>
+	/// Drives the started site as a browser does: keeps the session cookie, follows redirects,
+	/// and posts a page's form back with its hidden fields and current values.
+	/// </summary>
+	public class SiteClient
+	{
+		private readonly CookieContainer cookies = new CookieContainer();
+		private readonly Uri site = new Uri(ConfigurationManager.AppSettings["SiteUrl"]);
+
+		/// <summary>The address of the last page, after redirects.</summary>
+		public Uri Url { get; private set; }
+
+		/// <summary>The last page.</summary>
+		public string Html { get; private set; }
+
+		/// <summary>The status of the last response.</summary>
+		public HttpStatusCode Status { get; private set; }
+
+		/// <summary>Gets a page of the site ("Admin/login.aspx").</summary>
+		public string Get(string path)
+		{
+			return Send(WebRequest.CreateHttp(new Uri(site, path)));
+		}
+
+		/// <summary>
+		/// Posts the form of the last page back, as a click on the submit button or a
+		/// __doPostBack of the target: the form's fields, then the changed ones.
+		/// </summary>
+		public string Post(IDictionary<string, string> changed, string submitName = null, string eventTarget = null, string eventArgument = null)
+		{
+			Dictionary<string, string> fields = FormFields(Html);
+			foreach (KeyValuePair<string, string> field in changed)
+				fields[field.Key] = field.Value;
+			if (submitName != null)
+				fields[submitName] = SubmitValue(submitName);
+			if (eventTarget != null)
+			{
+				fields["__EVENTTARGET"] = eventTarget;
+				fields["__EVENTARGUMENT"] = eventArgument ?? "";
+			}
+			StringBuilder body = new StringBuilder();
+			foreach (KeyValuePair<string, string> field in fields)
+				body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(field.Key)).Append('=').Append(HttpUtility.UrlEncode(field.Value));
+			HttpWebRequest request = WebRequest.CreateHttp(Url);
+			request.Method = "POST";
+			request.ContentType = "application/x-www-form-urlencoded";
+			byte[] bytes = Encoding.UTF8.GetBytes(body.ToString());
+			using (Stream stream = request.GetRequestStream())
+				stream.Write(bytes, 0, bytes.Length);
+			return Send(request);
+		}
+
+		private string Send(HttpWebRequest request)
+		{
+			request.CookieContainer = cookies;
+			HttpWebResponse response;
+			try
+			{
+				response = (HttpWebResponse)request.GetResponse();
+			}
+			catch (WebException e) when (e.Response != null)
+			{
+				response = (HttpWebResponse)e.Response;
+			}
+			using (response)
+			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			{
+				Url = response.ResponseUri;
+				Status = response.StatusCode;
+				Html = reader.ReadToEnd();
+			}
+			return Html;
+		}
+
+		private string SubmitValue(string name)
+		{
+			Match match = Regex.Match(Html, "<input[^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>");
+			string value = Attribute(match.Value, "value");
+			return value ?? "";
+		}
+
+		/// <summary>
+		/// The fields a browser posts: hidden, text and password inputs, ticked boxes, selected options, text areas.
+		/// </summary>
+		private static Dictionary<string, string> FormFields(string html)
+		{
+			Dictionary<string, string> fields = new Dictionary<string, string>();
+			foreach (Match input in Regex.Matches(html, "<input[^>]*>"))
+			{
+				string name = Attribute(input.Value, "name");
+				string type = (Attribute(input.Value, "type") ?? "text").ToLowerInvariant();
+				if (name == null || type == "submit" || type == "image" || type == "button" || type == "file")
+					continue;
+				if ((type == "checkbox" || type == "radio") && !Regex.IsMatch(input.Value, "checked"))
+					continue;
+				fields[name] = Attribute(input.Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : "");
+			}
+			foreach (Match select in Regex.Matches(html, "<select[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+			{
+				MatchCollection options = Regex.Matches(select.Groups[2].Value, "<option[^>]*>");
+				string value = null;
+				foreach (Match option in options)
+					if (value == null || Regex.IsMatch(option.Value, "selected"))
+						value = Regex.IsMatch(option.Value, "selected") || value == null ? Attribute(option.Value, "value") : value;
+				if (value != null)
+					fields[HttpUtility.HtmlDecode(select.Groups[1].Value)] = value;
+			}
+			foreach (Match area in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+				fields[HttpUtility.HtmlDecode(area.Groups[1].Value)] = HttpUtility.HtmlDecode(area.Groups[2].Value);
+			return fields;
+		}
+
+		private static string Attribute(string tag, string name)
+		{
+			Match match = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+			return match.Success ? HttpUtility.HtmlDecode(match.Groups[1].Value) : null;
+		}
+	}
+}
