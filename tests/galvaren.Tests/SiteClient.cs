@@ -27,6 +27,17 @@ namespace galvaren.Tests
 		/// <summary>The status of the last response.</summary>
 		public HttpStatusCode Status { get; private set; }
 
+		/// <summary>
+		/// A browser signed in to the back office as the administrator that database/galvaren.sql seeds.
+		/// </summary>
+		public static SiteClient Admin()
+		{
+			SiteClient browser = new SiteClient();
+			browser.Get("Admin/login.aspx");
+			browser.Post(new Dictionary<string, string> { { "tbxAdminUserName", "admin" }, { "tbxAdminUserPassword", "admin888" } }, "Button1");
+			return browser;
+		}
+
 		/// <summary>Gets a page of the site ("Admin/login.aspx").</summary>
 		public string Get(string path)
 		{
@@ -59,6 +70,26 @@ namespace galvaren.Tests
 			using (Stream stream = request.GetRequestStream())
 				stream.Write(bytes, 0, bytes.Length);
 			return Send(request);
+		}
+
+		/// <summary>
+		/// The index, among the data rows of the grid (or list) of that id, of the first row holding the text; -1 if none.
+		/// The header row, if any, is not counted, so the index is the one GridView commands take ("Select$2").
+		/// </summary>
+		public int RowOf(string gridId, string text)
+		{
+			Match table = Regex.Match(Html, "<table[^>]*id=\"" + Regex.Escape(gridId) + "\"[^>]*>(.*?)</table>", RegexOptions.Singleline);
+			MatchCollection rows = Regex.Matches(table.Groups[1].Value, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline);
+			int index = 0;
+			foreach (Match row in rows)
+			{
+				if (row.Groups[1].Value.Contains("<th"))
+					continue;
+				if (row.Groups[1].Value.Contains(text))
+					return index;
+				index++;
+			}
+			return -1;
 		}
 
 		private string Send(HttpWebRequest request)
