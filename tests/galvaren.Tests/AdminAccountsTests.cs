@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using galvaren.Entities;
+using galvaren.Services;
 using Xunit;
 
 namespace galvaren.Tests
@@ -29,6 +31,44 @@ namespace galvaren.Tests
 			browser.Post(new Dictionary<string, string>(), eventTarget: "GridView1", eventArgument: "Delete$" + row);
 			Assert.Contains("删除成功", browser.Html);
 			Assert.DoesNotContain(code, browser.Html);
+		}
+	
+		[Fact]
+		public void MenuShowsTheItemsOfTheGrantedRightsOnly()
+		{
+			RightsService rightsService = new RightsService();
+			TList<Rights> news = rightsService.GetByRightsCode("1");
+			if (news.Count == 0)
+			{
+				Rights right = new Rights();
+				right.RightsId = Guid.NewGuid();
+				right.RightsCode = "1";
+				right.RightsName = "新闻管理";
+				rightsService.Insert(right);
+				news = rightsService.GetByRightsCode("1");
+			}
+			AdminUser admin = new AdminUser();
+			admin.AdminUserId = Guid.NewGuid();
+			admin.AdminUserName = "m" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			admin.AdminUserPassword = "pw";
+			new AdminUserService().Insert(admin);
+			AdminUserRights grant = new AdminUserRights();
+			grant.AdminUserRightsId = Guid.NewGuid();
+			grant.AdminUserId = admin.AdminUserId;
+			grant.RightsId = news[0].RightsId;
+			new AdminUserRightsService().Insert(grant);
+
+			SiteClient browser = new SiteClient();
+			browser.Get("Admin/login.aspx");
+			browser.Post(new Dictionary<string, string> { { "tbxAdminUserName", admin.AdminUserName }, { "tbxAdminUserPassword", "pw" } }, "Button1");
+			browser.Get("Admin/houtai_1.aspx");
+			Assert.Contains("id=\"li1\"", browser.Html);
+			Assert.DoesNotContain("id=\"li7\"", browser.Html);
+
+			new AdminUserRightsService().Delete(grant);
+			browser.Get("Admin/houtai_1.aspx");
+			Assert.DoesNotContain("id=\"li1\"", browser.Html);
+			Assert.Contains("id=\"li10\"", browser.Html);
 		}
 	}
 }

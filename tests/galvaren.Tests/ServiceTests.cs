@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using System.Web;
-using System.Web.SessionState;
 using galvaren.Entities;
 using galvaren.Services;
 using Xunit;
@@ -16,39 +13,6 @@ namespace galvaren.Tests
 		private static string Unique(string prefix)
 		{
 			return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-		}
-
-		[Fact]
-		public void SetRightOnlyForTheRightsOfTheSignedInAdmin()
-		{
-			AdminUser admin = new AdminUser();
-			admin.AdminUserId = Guid.NewGuid();
-			admin.AdminUserName = Unique("a");
-			new AdminUserService().Insert(admin);
-			Rights granted = new Rights();
-			granted.RightsId = Guid.NewGuid();
-			granted.RightsCode = Unique("g");
-			Rights other = new Rights();
-			other.RightsId = Guid.NewGuid();
-			other.RightsCode = Unique("o");
-			new RightsService().Insert(granted);
-			new RightsService().Insert(other);
-			AdminUserRights grant = new AdminUserRights();
-			grant.AdminUserRightsId = Guid.NewGuid();
-			grant.AdminUserId = admin.AdminUserId;
-			grant.RightsId = granted.RightsId;
-			new AdminUserRightsService().Insert(grant);
-
-			HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter()));
-			SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
-				new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-			Assert.False(RightsAuthenticate.SetRight(granted.RightsCode));
-
-			HttpContext.Current.Session["admin"] = admin;
-			Assert.True(RightsAuthenticate.SetRight(granted.RightsCode));
-			Assert.False(RightsAuthenticate.SetRight(other.RightsCode));
-			Assert.False(RightsAuthenticate.SetRight(Unique("none")));
-			HttpContext.Current = null;
 		}
 
 		[Fact]

@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 
 namespace galvaren.Tests
 {
@@ -62,7 +61,7 @@ namespace galvaren.Tests
 			}
 			StringBuilder body = new StringBuilder();
 			foreach (KeyValuePair<string, string> field in fields)
-				body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(field.Key)).Append('=').Append(HttpUtility.UrlEncode(field.Value));
+				body.Append(body.Length == 0 ? "" : "&").Append(WebUtility.UrlEncode(field.Key)).Append('=').Append(WebUtility.UrlEncode(field.Value));
 			HttpWebRequest request = WebRequest.CreateHttp(Url);
 			request.Method = "POST";
 			request.ContentType = "application/x-www-form-urlencoded";
@@ -145,17 +144,17 @@ namespace galvaren.Tests
 					if (value == null || Regex.IsMatch(option.Value, "selected"))
 						value = Regex.IsMatch(option.Value, "selected") || value == null ? Attribute(option.Value, "value") : value;
 				if (value != null)
-					fields[HttpUtility.HtmlDecode(select.Groups[1].Value)] = value;
+					fields[WebUtility.HtmlDecode(select.Groups[1].Value)] = value;
 			}
 			foreach (Match area in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-				fields[HttpUtility.HtmlDecode(area.Groups[1].Value)] = HttpUtility.HtmlDecode(area.Groups[2].Value);
+				fields[WebUtility.HtmlDecode(area.Groups[1].Value)] = WebUtility.HtmlDecode(area.Groups[2].Value);
 			return fields;
 		}
 
 		private static string Attribute(string tag, string name)
 		{
 			Match match = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
-			return match.Success ? HttpUtility.HtmlDecode(match.Groups[1].Value) : null;
+			return match.Success ? WebUtility.HtmlDecode(match.Groups[1].Value) : null;
 		}
 	}
 }
