@@ -49,6 +49,15 @@ namespace galvaren.Tests
 		/// </summary>
 		public string Post(IDictionary<string, string> changed, string submitName = null, string eventTarget = null, string eventArgument = null)
 		{
+			return Post(changed, null, submitName, eventTarget, eventArgument);
+		}
+
+		/// <summary>
+		/// Posts the form of the last page back with files in its file inputs (name: file name and content),
+		/// as multipart/form-data.
+		/// </summary>
+		public string Post(IDictionary<string, string> changed, IDictionary<string, KeyValuePair<string, byte[]>> files, string submitName = null, string eventTarget = null, string eventArgument = null)
+		{
 			Dictionary<string, string> fields = FormFields(Html);
 			foreach (KeyValuePair<string, string> field in changed)
 				fields[field.Key] = field.Value;
@@ -59,15 +68,33 @@ namespace galvaren.Tests
 				fields["__EVENTTARGET"] = eventTarget;
 				fields["__EVENTARGUMENT"] = eventArgument ?? "";
 			}
-			StringBuilder body = new StringBuilder();
-			foreach (KeyValuePair<string, string> field in fields)
-				body.Append(body.Length == 0 ? "" : "&").Append(WebUtility.UrlEncode(field.Key)).Append('=').Append(WebUtility.UrlEncode(field.Value));
 			HttpWebRequest request = WebRequest.CreateHttp(Url);
 			request.Method = "POST";
-			request.ContentType = "application/x-www-form-urlencoded";
-			byte[] bytes = Encoding.UTF8.GetBytes(body.ToString());
+			MemoryStream body = new MemoryStream();
+			if (files == null)
+			{
+				request.ContentType = "application/x-www-form-urlencoded";
+				StringBuilder text = new StringBuilder();
+				foreach (KeyValuePair<string, string> field in fields)
+					text.Append(text.Length == 0 ? "" : "&").Append(WebUtility.UrlEncode(field.Key)).Append('=').Append(WebUtility.UrlEncode(field.Value));
+				Write(body, text.ToString());
+			}
+			else
+			{
+				string boundary = "----galvaren" + Guid.NewGuid().ToString("N");
+				request.ContentType = "multipart/form-data; boundary=" + boundary;
+				foreach (KeyValuePair<string, string> field in fields)
+					Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field.Key + "\"\r\n\r\n" + field.Value + "\r\n");
+				foreach (KeyValuePair<string, KeyValuePair<string, byte[]>> file in files)
+				{
+					Write(body, "--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + file.Key + "\"; filename=\"" + file.Value.Key + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+					body.Write(file.Value.Value, 0, file.Value.Value.Length);
+					Write(body, "\r\n");
+				}
+				Write(body, "--" + boundary + "--\r\n");
+			}
 			using (Stream stream = request.GetRequestStream())
-				stream.Write(bytes, 0, bytes.Length);
+				body.WriteTo(stream);
 			return Send(request);
 		}
 
@@ -111,6 +138,12 @@ namespace galvaren.Tests
 				Html = reader.ReadToEnd();
 			}
 			return Html;
+		}
+
+		private static void Write(Stream stream, string text)
+		{
+			byte[] bytes = Encoding.UTF8.GetBytes(text);
+			stream.Write(bytes, 0, bytes.Length);
 		}
 
 		private string SubmitValue(string name)
