@@ -75,6 +75,7 @@ public partial class Admin_adminuseredit : System.Web.UI.Page
         try
         {
             adminuserEntity.AdminUserId = new Guid(GridView1.DataKeys[e.RowIndex].Value.ToString());
+            hideAdminUserID.Value = adminuserEntity.AdminUserId.ToString();
             DeleteData();
         }
         catch (Exception ex)
