@@ -350,32 +350,32 @@ public class Admin_userresumeedit : System.Web.UI.Page
                     case "18-25岁":
                         d1 = new DateTime(d1.Year - 18, monthnow, daynow);
                         d2 = new DateTime(yeatnow - 25, monthnow, daynow);
-                        vwhere += "(datediff(d,'" + d2 + "',(select birthdate from userresume))>0 and datediff(d,(select birthdate from userresume),'" + d1 + "')>0)";
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "26-30岁":
                         d1 = new DateTime(d1.Year - 26, monthnow, daynow);
                         d2 = new DateTime(yeatnow - 30, monthnow, daynow);
-                        vwhere += "(datediff(d,'" + d2 + "',(select birthdate from userresume))>0 and datediff(d,(select birthdate from userresume),'" + d1 + "')>0)";
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "31-35岁":
                         d1 = new DateTime(d1.Year - 31, monthnow, daynow);
                         d2 = new DateTime(yeatnow - 35, monthnow, daynow);
-                        vwhere += "(datediff(d,'" + d2 + "',(select birthdate from userresume))>0 and datediff(d,(select birthdate from userresume),'" + d1 + "')>0)";
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "36-40岁":
                         d1 = new DateTime(d1.Year - 36, monthnow, daynow);
                         d2 = new DateTime(yeatnow - 40, monthnow, daynow);
-                        vwhere += "(datediff(d,'" + d2 + "',(select birthdate from userresume))>0 and datediff(d,(select birthdate from userresume),'" + d1 + "')>0)";
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "41-50岁":
                         d1 = new DateTime(d1.Year - 41, monthnow, daynow);
                         d2 = new DateTime(yeatnow - 50, monthnow, daynow);
-                        vwhere += "(datediff(d,'" + d2 + "',(select birthdate from userresume))>0 and datediff(d,(select birthdate from userresume),'" + d1 + "')>0)";
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "50岁以上":
                         d1 = new DateTime(d1.Year - 50, monthnow, daynow);
                         d2 = new DateTime(yeatnow - 100, monthnow, daynow);
-                        vwhere += "(datediff(d,'" + d2 + "',(select birthdate from userresume))>0 and datediff(d,(select birthdate from userresume),'" + d1 + "')>0)";
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     default: break;
                 }

@@ -26,6 +26,12 @@ namespace galvaren.Tests
 		/// <summary>The status of the last response.</summary>
 		public HttpStatusCode Status { get; private set; }
 
+		/// <summary>The headers of the last response.</summary>
+		public WebHeaderCollection Headers { get; private set; }
+
+		/// <summary>The body of the last response as sent (a download's bytes).</summary>
+		public byte[] Body { get; private set; }
+
 		/// <summary>
 		/// A browser signed in to the back office as the administrator that database/galvaren.sql seeds.
 		/// </summary>
@@ -131,11 +137,14 @@ namespace galvaren.Tests
 				response = (HttpWebResponse)e.Response;
 			}
 			using (response)
-			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			using (MemoryStream body = new MemoryStream())
 			{
+				response.GetResponseStream().CopyTo(body);
 				Url = response.ResponseUri;
 				Status = response.StatusCode;
-				Html = reader.ReadToEnd();
+				Headers = response.Headers;
+				Body = body.ToArray();
+				Html = Encoding.UTF8.GetString(Body);
 			}
 			return Html;
 		}
