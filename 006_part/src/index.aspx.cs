@@ -37,7 +37,7 @@ public partial class index : System.Web.UI.Page
             con2 = cs.GetByContentKey("tanchu");
             if (con2.Count > 0)
             {
-                str = "<script>window.open ('tc.aspx', 'newwindow', 'width='+(screen.availWidth-100)+',height='+(screen.availHeight-150)+',top=0, left=0, toolbar=no, menubar=no, scrollbars=yes, resizable=yes,location=no, status=no,fullscreen=0');</script>";
+                str = "<script>window.open ('PopupContent.aspx', 'newwindow', 'width='+(screen.availWidth-100)+',height='+(screen.availHeight-150)+',top=0, left=0, toolbar=no, menubar=no, scrollbars=yes, resizable=yes,location=no, status=no,fullscreen=0');</script>";
             }
 
 
@@ -66,12 +66,12 @@ public partial class index : System.Web.UI.Page
                 {
 
                     if (con[0].ContentKeyWord == "text")
-                        strb.Append("var AdContentHtml_l = '<a target=\"_black\" href=\"tc.aspx?id=" + con[0].ContentId + "\">" + con[0].ContentTitle + "</a>';");
+                        strb.Append("var AdContentHtml_l = '<a target=\"_black\" href=\"content.aspx?id=" + con[0].ContentId + "\">" + con[0].ContentTitle + "</a>';");
                     else
                         strb.Append("var AdContentHtml_l = '<a target=\"_black\" href=\"" + con[0].ContentDescription + "\"> <img style=\"border:0px;\" src=\"zhixinimages/" + con[0].ContentImage + "\" /></a>';");
 
                     if (con[1].ContentKeyWord == "text")
-                        strb.Append("var AdContentHtml_r = '<a target=\"_black\" href=\"tc.aspx?id=" + con[1].ContentId + "\">" + con[1].ContentTitle + "</a>';");
+                        strb.Append("var AdContentHtml_r = '<a target=\"_black\" href=\"content.aspx?id=" + con[1].ContentId + "\">" + con[1].ContentTitle + "</a>';");
                     else
                         strb.Append("var AdContentHtml_r = '<a target=\"_black\" href=\"" + con[1].ContentDescription + "\"> <img style=\"border:0px;\" src=\"zhixinimages/" + con[1].ContentImage + "\" /></a>';");
                     strb.Append("document.write ('<div id=\"Javascript.LeftDiv\" style=\"padding-top:4px;background-color:#ffeeb5;position: absolute;z-index:1000;width:'+AdDivW+'px;height:'+AdDivH+'px;top:-1000px;word-break:break-all;display:none;border:solid 0px #cccccc;\"><div style=\"height:180px;font-size:14px;font-weight:bold;\">'+AdContentHtml_l+'</div>'+ClosebuttonHtml+'</div>');");
@@ -83,7 +83,7 @@ public partial class index : System.Web.UI.Page
                 {
 
                     if (con[0].ContentKeyWord == "text")
-                        strb.Append("var AdContentHtml = '<a target=\"_black\" href=\"tc.aspx?id=" + con[0].ContentId + "\">" + con[0].ContentTitle + "</a>';");
+                        strb.Append("var AdContentHtml = '<a target=\"_black\" href=\"content.aspx?id=" + con[0].ContentId + "\">" + con[0].ContentTitle + "</a>';");
                     else
                         strb.Append("var AdContentHtml = '<a target=\"_black\" href=\"" + con[0].ContentDescription + "\"> <img style=\"border:0px;\" src=\"zhixinimages/" + con[0].ContentImage + "\" /></a>';");
                     strb.Append("document.write ('<div id=\"Javascript.RightDiv\" style=\"padding-top:4px;background-color:#ffeeb5;position: absolute;z-index:1000;width:'+AdDivW+'px;height:'+AdDivH+'px;top:-1000px;word-break:break-all;display:none;border:solid 0px #cccccc;\"><div style=\"height:180px;font-size:20px;font-weight:bold;\">'+AdContentHtml+'</div>'+ClosebuttonHtml+'</div>');");
@@ -143,7 +143,7 @@ public partial class index : System.Web.UI.Page
             string strlink = "", strtext = "";
             if (ls_list.Count > 0)
             {
-                string ServerName = "http://" + HttpContext.Current.Request.Url.Host.ToString() + HttpContext.Current.Request.ApplicationPath;
+                string ServerName = "http://" + HttpContext.Current.Request.Url.Authority.ToString() + HttpContext.Current.Request.ApplicationPath;
                 sb.Append("<script type='text/javascript' language='javascript' charset='gb2312'>");
                 sb.Append("var pics='");        //变量写入开始 
                 for (int i = 0; i < ls_list.Count; i++)
