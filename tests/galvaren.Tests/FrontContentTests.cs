@@ -303,6 +303,7 @@ namespace galvaren.Tests
 			Assert.Contains(company.NewsTitle, browser.Html);
 			Assert.Contains(media.NewsTitle, browser.Html);
 			Assert.Contains("<img id=\"imggsxw\" src=\"zhixinimages/", browser.Html);
+			new NewsService().Delete(new TList<News> { company, media });
 			new ImagesService().Delete(picture.ImageId);
 
 			string key = Unique("n");
