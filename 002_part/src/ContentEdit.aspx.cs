@@ -63,6 +63,8 @@ public partial class Admin_ContentEdit : System.Web.UI.Page
             {
                 contentsEntity.ContentId = Guid.NewGuid();
                 issuccess = contentsService.Insert(contentsEntity);
+                if (issuccess)
+                    hideContentID.Value = contentsEntity.ContentId.ToString();
             }
             else
             {

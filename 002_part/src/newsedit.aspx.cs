@@ -43,7 +43,8 @@ public partial class Admin_newsedit : System.Web.UI.Page
                     ViewState["c"] = cid;
                     newsEntity = newsList[0];
                     SetPageInfo();
-                    ViewState["ncategoryid"] = newsEntity.NcategoryId.ToString();
+                    if (newsEntity.NcategoryId != null)
+                        ViewState["ncategoryid"] = newsEntity.NcategoryId.ToString();
                 }
             }
         }
@@ -64,7 +65,13 @@ public partial class Admin_newsedit : System.Web.UI.Page
             else
             {
                 newsEntity.NewsId = Guid.NewGuid();
+                newsEntity.NewsKey = Request.Params["cid"];
                 result = newsService.Insert(newsEntity);
+                if (result)
+                {
+                    ViewState["c"] = newsEntity.NewsKey;
+                    hideNewsID.Value = newsEntity.NewsId.ToString();
+                }
             }
 
             if (result)

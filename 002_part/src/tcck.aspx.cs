@@ -66,6 +66,11 @@ public partial class Admin_tcck : System.Web.UI.Page
             {
                 contentsEntity.ContentId = System.Guid.NewGuid();
                 b = contentsService.Insert(contentsEntity);
+                if (b)
+                {
+                    hideContentID.Value = contentsEntity.ContentId.ToString();
+                    btndel.Visible = true;
+                }
             }
             else
             {
@@ -115,6 +120,8 @@ public partial class Admin_tcck : System.Web.UI.Page
                 SetJavaScript("删除成功!");
                 tbxContentTitle.Text = "";
                 FCKeditor1.Value = "";
+                hideContentID.Value = "";
+                btndel.Visible = false;
             }
             else
             {
