@@ -59,6 +59,7 @@ public partial class Admin_imagecategoryedit : System.Web.UI.Page
         try
         {
             imgcategoryEntity.IcategoryId = new Guid(this.GridView1.DataKeys[e.RowIndex].Value.ToString());
+            this.hideICategoryID.Value = imgcategoryEntity.IcategoryId.ToString();
             DeleteData();
         }
         catch (Exception)

@@ -59,6 +59,7 @@ public partial class Admin_majorcategoryedit : System.Web.UI.Page
         try
         {
             majorcategoryEntity.MajorCategoryId = new Guid(this.GridView1.DataKeys[e.RowIndex].Value.ToString());
+            this.hideNCategoryID.Value = majorcategoryEntity.MajorCategoryId.ToString();
             DeleteData();
         }
         catch (Exception)
