@@ -94,6 +94,7 @@ public class Admin_logoedit : System.Web.UI.Page
             {
                 imgsEntity.ImageId = Guid.NewGuid();
                 success = imgsService.Insert(imgsEntity);
+                if (success) hideImageID.Value = imgsEntity.ImageId.ToString();
             }
             else
             {

@@ -22,6 +22,7 @@ public partial class Admin_sy : System.Web.UI.Page
             {
                 ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
             }
+            AddModel();
             BindData();
             //维护广告类别
             AdCategoryService adcategoryService = new AdCategoryService();
@@ -31,7 +32,6 @@ public partial class Admin_sy : System.Web.UI.Page
             {
                 this.ViewState["adcategoryid"] = adcategoryTlist[0].AdCategoryId.ToString() ;
             }
-            AddModel();
         }
     }
     /// <summary>
@@ -173,8 +173,8 @@ public partial class Admin_sy : System.Web.UI.Page
                 this.FormView2.Visible = false;
                 this.LinkButton1.Visible = true;
             }
-            BindData();
             AddModel();
+            BindData();
         }
         catch (Exception )
         {
@@ -203,8 +203,8 @@ public partial class Admin_sy : System.Web.UI.Page
                 this.FormView2.Visible = true;
                 this.LinkButton1.Visible = false;
             }
-            BindData();
             AddModel();
+            BindData();
         }
         catch (Exception )
         {
