@@ -46,7 +46,7 @@ else
 fi
 # wait until the site answers (the first request compiles the page)
 for i in $(seq 1 120); do
-	curl -sf -o /dev/null "http://127.0.0.1:$SITE_PORT/Default.aspx" && break
+	python3 -c "import urllib.request; urllib.request.urlopen('http://127.0.0.1:$SITE_PORT/Default.aspx')" 2>/dev/null && break
 	sleep 0.5
 done
 echo "site: http://127.0.0.1:$SITE_PORT/  (admin: http://127.0.0.1:$SITE_PORT/Admin/login.aspx)"
