@@ -910,7 +910,7 @@ END //
 
 CREATE PROCEDURE MessageInfo_Get_List()
 BEGIN
-	SELECT MessageInfo.MessageID, MessageInfo.MsgName, MessageInfo.MsgGender, MessageInfo.MsgNickname, MessageInfo.MsgPhone, MessageInfo.MsgEmail, MessageInfo.MsgQQ, MessageInfo.MsgWebsite, MessageInfo.MsgTitle, MessageInfo.MsgContent, MessageInfo.MsgIsEmail, MessageInfo.MsgCreateTime, MessageInfo.MsgReplayContent, MessageInfo.MsgReplayTime FROM MessageInfo;
+	SELECT MessageInfo.MessageID, MessageInfo.MsgName, MessageInfo.MsgGender, MessageInfo.MsgNickname, MessageInfo.MsgPhone, MessageInfo.MsgEmail, MessageInfo.MsgQQ, MessageInfo.MsgWebsite, MessageInfo.MsgTitle, MessageInfo.MsgContent, MessageInfo.MsgIsEmail, MessageInfo.MsgCreateTime, MessageInfo.MsgReplayContent, MessageInfo.MsgReplayTime FROM MessageInfo ORDER BY MessageInfo.MsgCreateTime DESC;
 	SELECT COUNT(*) FROM MessageInfo;
 END //
 

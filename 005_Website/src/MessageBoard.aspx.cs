@@ -20,6 +20,7 @@ public partial class MessageBoard : System.Web.UI.Page
         if (!this.Page.IsPostBack)
         {
             this.BindFlash();
+            this.BindData();
         }
     }
     #region
@@ -28,7 +29,7 @@ public partial class MessageBoard : System.Web.UI.Page
         try
         {
             int recordCount;
-            DataList1.DataSource = ms.GetAll(AspNetPager1.CurrentPageIndex - 1, AspNetPager1.PageSize,out recordCount);
+            DataList1.DataSource = ms.GetAll(AspNetPager1.StartRecordIndex - 1, AspNetPager1.PageSize,out recordCount);
             AspNetPager1.RecordCount = recordCount;
             DataList1.DataBind();
         }
@@ -81,6 +82,10 @@ public partial class MessageBoard : System.Web.UI.Page
         {
 
         }
+    }
+    protected void AspNetPager1_PageChanged(object sender, EventArgs e)
+    {
+        this.BindData();
     }
     private void SetJavaScript(string s)
     {

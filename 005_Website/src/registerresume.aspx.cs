@@ -190,7 +190,7 @@ public class registerresume : System.Web.UI.Page
         {
             hideResumeID.Value = urEntity.UserResumeId.ToString();
             tbxRealName.Text = urEntity.RealName;
-            ddlGender.SelectedValue = urEntity.Gender ==true ? "女" : "男";
+            ddlGender.SelectedValue = urEntity.Gender ==true ? "1" : "0";
             this.imgPhoto.ImageUrl = "userresume/" + urEntity.Photo;
             tbxBirthDate.Text = Convert.ToDateTime(urEntity.BirthDate).ToShortDateString();
             tbxPersonHeight.Text = urEntity.PersonHeight.ToString();
@@ -213,7 +213,7 @@ public class registerresume : System.Web.UI.Page
             tbxMobilePhone.Text=urEntity.MobilePhone;
             tbxEmail.Text=urEntity.Email;
             tbxOtherContact.Text=urEntity.OtherContact;
-            ddlHaveFriends.SelectedValue=urEntity.HaveFriends==true ? "0" : "1";
+            ddlHaveFriends.SelectedValue=urEntity.HaveFriends==true ? "1" : "0";
             lbEnclosure1.Text=urEntity.Enclosure1;
             lbEnclosure2.Text=urEntity.Enclosure2;
             lbEnclosure3.Text=urEntity.Enclosure3;
@@ -505,7 +505,7 @@ public class registerresume : System.Web.UI.Page
                 workEntity.OriginalExperienceId = workEntity.ExperienceId;
                 workEntity.EntityState = EntityState.Changed;
                WorkExperience wwee= liwe.Find("ExperienceID", workEntity.ExperienceId);
-                liwe.RemoveEntity(wwee);
+                liwe.Remove(wwee);
             }
             
              liwe.Add(workEntity);
@@ -614,6 +614,8 @@ public class registerresume : System.Web.UI.Page
             eduEntity.Major = tbxEduMajor.Text;
             eduEntity.City = tbxEduCity.Text;
             eduEntity.Remark = tbxEduRemark.Text;
+            eduEntity.StartDate = tbxEduStartYear.Text + "-" + tbxEduStartMonth.Text;
+            eduEntity.EndDate = tbxEduEndYear.Text + "-" + tbxEduEndMonth.Text;
             if (hideResumeID.Value!="")
             {
                 eduEntity.UserResumeId = new Guid(hideResumeID.Value);
@@ -634,7 +636,7 @@ public class registerresume : System.Web.UI.Page
                 eduEntity.OriginalEducationId = eduEntity.EducationId;
                 eduEntity.EntityState = EntityState.Changed;
                 Education educ = liedu.Find("EducationID", eduEntity.EducationId);
-                liedu.RemoveEntity(educ);
+                liedu.Remove(educ);
             }
                 
                 liedu.Add(eduEntity);
@@ -730,7 +732,7 @@ public class registerresume : System.Web.UI.Page
                ui = (UserInfo)Session["user"];
            }
             string filename = "";
-            filename =ui.UserName +"_";
+            filename =ui.UserName +"_" + lb.ID;
             string path = Server.MapPath("userresume\\");
             string fileUploadName = fu.FileName.Substring(fu.FileName.LastIndexOf("."));
             string filepath = path + filename.ToString() + fileUploadName;

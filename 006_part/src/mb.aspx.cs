@@ -18,6 +18,7 @@ public partial class MessageBoardPage : System.Web.UI.Page
         if (!Page.IsPostBack)
         {
             BindFlash();
+            BindData();
         }
     }
     private void BindData()
@@ -25,7 +26,7 @@ public partial class MessageBoardPage : System.Web.UI.Page
         try
         {
             int total;
-            DataList1.DataSource = ms.GetAll(AspNetPager1.CurrentPageIndex - 1, AspNetPager1.PageSize, out total);
+            DataList1.DataSource = ms.GetAll(AspNetPager1.StartRecordIndex - 1, AspNetPager1.PageSize, out total);
             AspNetPager1.RecordCount = total;
             DataList1.DataBind();
         }
@@ -67,6 +68,11 @@ public partial class MessageBoardPage : System.Web.UI.Page
             }
          }
         catch (Exception ex) { }
+    }
+
+    protected void AspNetPager1_PageChanged(object sender, EventArgs e)
+    {
+        BindData();
     }
 
     private void SetJavaScript(string s)
