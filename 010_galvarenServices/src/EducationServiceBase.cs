@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Security;
 using System.Security.Permissions;
 
-
 using galvaren.Data;
 using galvaren.Data.Bases;
 using galvaren.Entities;
@@ -292,20 +291,7 @@ namespace galvaren.Services
 			
 			return list;
 		}
-		
-		
-		/// <summary>
-		///	Count of records returned by GetPaged overloads
-		/// </summary>
-		/// <param name="whereClause">The SQL WHERE clause.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Number of records returned by GetPaged overloads.</returns>
-		public int GetTotalItems(string whereClause, out int totalCount)
-		{
-			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
-			
-			return totalCount;
-		}
+
 		
 		/// <summary>
 		///	Find rows using a SQL Where clause (filter) in the datasource.
@@ -368,7 +354,6 @@ namespace galvaren.Services
 			return Find(parameters, null);
 		} 
 
-
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
 		/// </summary>
@@ -381,7 +366,6 @@ namespace galvaren.Services
 			int count = 0;
 			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
 		} 
-
 
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
@@ -785,32 +769,6 @@ namespace galvaren.Services
 		#endregion
 
 			
-		#region DeepLoad By Index Functions
-		
-		/// <summary>
-		/// Gets a <see cref="Education"/> object from the datasourceby its primary key.
-		/// The result is returned as a Composite.
-		/// </summary>
-		/// <param name="educationId"></param>
-		/// <returns>Returns a typed <see cref="Education"/> instance.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual Education DeepLoadByEducationId(System.Guid educationId, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
-		{
-			SecurityContext.IsAuthorized("DeepLoadByEducationId");
-			
-			bool hasTransaction = ConnectionScope.Current.HasTransaction;
-			
-			Education entity = GetByEducationId(educationId);
-			
-			if (entity != null)
-				DeepLoad(entity, deep, deepLoadType, childTypes);
-				
-
-			return entity;
-		}
-		
-		#endregion "DeepLoad By Index Functions"
-
 		#region DeepLoad
 		/// <summary>
 		/// <summary>
@@ -841,7 +799,6 @@ namespace galvaren.Services
 		{
 			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
 		}
-
 
 		/// <summary>
 		///	Deep Loads the <see cref="Education"/> object.
@@ -1064,7 +1021,6 @@ namespace galvaren.Services
 		}
 
 		#endregion
-
 
 		#region Misc
 		

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Security;
 using System.Security.Permissions;
 
-
 using galvaren.Data;
 using galvaren.Data.Bases;
 using galvaren.Entities;
@@ -55,52 +54,7 @@ namespace galvaren.Services
 		{
 			return GetByIcategoryId(key.IcategoryId);
 		}
-		
 
-		/// <summary>
-		///	Gets ImageCategory objects from the datasource by CategoryId.
-		/// </summary>
-		/// <param name="categoryId"></param>
-		/// <returns>Returns a list of <see cref="ImageCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<ImageCategory> GetByCategoryId(System.Nullable<System.Guid> categoryId)
-		{
-			int count = -1;
-			return GetByCategoryId(categoryId, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets ImageCategory objects from the datasource by CategoryId.
-		/// </summary>
-		/// <param name="categoryId"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="ImageCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<ImageCategory> GetByCategoryId(System.Nullable<System.Guid> categoryId, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByCategoryId");
-
-			totalCount = -1;
-			TList<ImageCategory> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.ImageCategoryProvider.GetByCategoryId(transactionManager, categoryId, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
 				/// <summary>
 		///	Gets ImageCategory objects from the datasource by IcategoryId.
 		/// </summary>
@@ -292,20 +246,7 @@ namespace galvaren.Services
 			
 			return list;
 		}
-		
-		
-		/// <summary>
-		///	Count of records returned by GetPaged overloads
-		/// </summary>
-		/// <param name="whereClause">The SQL WHERE clause.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Number of records returned by GetPaged overloads.</returns>
-		public int GetTotalItems(string whereClause, out int totalCount)
-		{
-			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
-			
-			return totalCount;
-		}
+
 		
 		/// <summary>
 		///	Find rows using a SQL Where clause (filter) in the datasource.
@@ -368,7 +309,6 @@ namespace galvaren.Services
 			return Find(parameters, null);
 		} 
 
-
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
 		/// </summary>
@@ -381,7 +321,6 @@ namespace galvaren.Services
 			int count = 0;
 			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
 		} 
-
 
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
@@ -785,32 +724,6 @@ namespace galvaren.Services
 		#endregion
 
 			
-		#region DeepLoad By Index Functions
-		
-		/// <summary>
-		/// Gets a <see cref="ImageCategory"/> object from the datasourceby its primary key.
-		/// The result is returned as a Composite.
-		/// </summary>
-		/// <param name="icategoryId"></param>
-		/// <returns>Returns a typed <see cref="ImageCategory"/> instance.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual ImageCategory DeepLoadByIcategoryId(System.Guid icategoryId, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
-		{
-			SecurityContext.IsAuthorized("DeepLoadByIcategoryId");
-			
-			bool hasTransaction = ConnectionScope.Current.HasTransaction;
-			
-			ImageCategory entity = GetByIcategoryId(icategoryId);
-			
-			if (entity != null)
-				DeepLoad(entity, deep, deepLoadType, childTypes);
-				
-
-			return entity;
-		}
-		
-		#endregion "DeepLoad By Index Functions"
-
 		#region DeepLoad
 		/// <summary>
 		/// <summary>
@@ -841,7 +754,6 @@ namespace galvaren.Services
 		{
 			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
 		}
-
 
 		/// <summary>
 		///	Deep Loads the <see cref="ImageCategory"/> object.
@@ -1064,7 +976,6 @@ namespace galvaren.Services
 		}
 
 		#endregion
-
 
 		#region Misc
 		

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Security;
 using System.Security.Permissions;
 
-
 using galvaren.Data;
 using galvaren.Data.Bases;
 using galvaren.Entities;
@@ -101,50 +100,7 @@ namespace galvaren.Services
 			}
 			return entity;
 		}
-				/// <summary>
-		///	Gets PollCategory objects from the datasource by PollCategoryKey.
-		/// </summary>
-		/// <param name="pollCategoryKey"></param>
-		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollCategory> GetByPollCategoryKey(System.String pollCategoryKey)
-		{
-			int count = -1;
-			return GetByPollCategoryKey(pollCategoryKey, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets PollCategory objects from the datasource by PollCategoryKey.
-		/// </summary>
-		/// <param name="pollCategoryKey"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollCategory> GetByPollCategoryKey(System.String pollCategoryKey, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByPollCategoryKey");
 
-			totalCount = -1;
-			TList<PollCategory> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.PollCategoryProvider.GetByPollCategoryKey(transactionManager, pollCategoryKey, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
 				/// <summary>
 		///	Gets PollCategory objects from the datasource by PollCategoryTitle.
 		/// </summary>
@@ -189,50 +145,7 @@ namespace galvaren.Services
 			}
 			return entity;
 		}
-				/// <summary>
-		///	Gets PollCategory objects from the datasource by PollCategoryIsIndex.
-		/// </summary>
-		/// <param name="pollCategoryIsIndex"></param>
-		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollCategory> GetByPollCategoryIsIndex(System.Nullable<System.Boolean> pollCategoryIsIndex)
-		{
-			int count = -1;
-			return GetByPollCategoryIsIndex(pollCategoryIsIndex, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets PollCategory objects from the datasource by PollCategoryIsIndex.
-		/// </summary>
-		/// <param name="pollCategoryIsIndex"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollCategory> GetByPollCategoryIsIndex(System.Nullable<System.Boolean> pollCategoryIsIndex, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByPollCategoryIsIndex");
 
-			totalCount = -1;
-			TList<PollCategory> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.PollCategoryProvider.GetByPollCategoryIsIndex(transactionManager, pollCategoryIsIndex, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
 		#endregion "Get By Index Functions"
 
 	
@@ -336,20 +249,7 @@ namespace galvaren.Services
 			
 			return list;
 		}
-		
-		
-		/// <summary>
-		///	Count of records returned by GetPaged overloads
-		/// </summary>
-		/// <param name="whereClause">The SQL WHERE clause.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Number of records returned by GetPaged overloads.</returns>
-		public int GetTotalItems(string whereClause, out int totalCount)
-		{
-			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
-			
-			return totalCount;
-		}
+
 		
 		/// <summary>
 		///	Find rows using a SQL Where clause (filter) in the datasource.
@@ -412,7 +312,6 @@ namespace galvaren.Services
 			return Find(parameters, null);
 		} 
 
-
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
 		/// </summary>
@@ -425,7 +324,6 @@ namespace galvaren.Services
 			int count = 0;
 			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
 		} 
-
 
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
@@ -829,32 +727,6 @@ namespace galvaren.Services
 		#endregion
 
 			
-		#region DeepLoad By Index Functions
-		
-		/// <summary>
-		/// Gets a <see cref="PollCategory"/> object from the datasourceby its primary key.
-		/// The result is returned as a Composite.
-		/// </summary>
-		/// <param name="pollCategoryId"></param>
-		/// <returns>Returns a typed <see cref="PollCategory"/> instance.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual PollCategory DeepLoadByPollCategoryId(System.Guid pollCategoryId, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
-		{
-			SecurityContext.IsAuthorized("DeepLoadByPollCategoryId");
-			
-			bool hasTransaction = ConnectionScope.Current.HasTransaction;
-			
-			PollCategory entity = GetByPollCategoryId(pollCategoryId);
-			
-			if (entity != null)
-				DeepLoad(entity, deep, deepLoadType, childTypes);
-				
-
-			return entity;
-		}
-		
-		#endregion "DeepLoad By Index Functions"
-
 		#region DeepLoad
 		/// <summary>
 		/// <summary>
@@ -885,7 +757,6 @@ namespace galvaren.Services
 		{
 			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
 		}
-
 
 		/// <summary>
 		///	Deep Loads the <see cref="PollCategory"/> object.
@@ -1108,7 +979,6 @@ namespace galvaren.Services
 		}
 
 		#endregion
-
 
 		#region Misc
 		

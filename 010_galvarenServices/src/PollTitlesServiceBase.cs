@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Security;
 using System.Security.Permissions;
 
-
 using galvaren.Data;
 using galvaren.Data.Bases;
 using galvaren.Entities;
@@ -145,182 +144,7 @@ namespace galvaren.Services
 			}
 			return entity;
 		}
-				/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleKey.
-		/// </summary>
-		/// <param name="pollTitleKey"></param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleKey(System.String pollTitleKey)
-		{
-			int count = -1;
-			return GetByPollTitleKey(pollTitleKey, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleKey.
-		/// </summary>
-		/// <param name="pollTitleKey"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleKey(System.String pollTitleKey, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByPollTitleKey");
 
-			totalCount = -1;
-			TList<PollTitles> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.PollTitlesProvider.GetByPollTitleKey(transactionManager, pollTitleKey, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
-				/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleTitle.
-		/// </summary>
-		/// <param name="pollTitleTitle"></param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleTitle(System.String pollTitleTitle)
-		{
-			int count = -1;
-			return GetByPollTitleTitle(pollTitleTitle, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleTitle.
-		/// </summary>
-		/// <param name="pollTitleTitle"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleTitle(System.String pollTitleTitle, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByPollTitleTitle");
-
-			totalCount = -1;
-			TList<PollTitles> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.PollTitlesProvider.GetByPollTitleTitle(transactionManager, pollTitleTitle, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
-				/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleIsNeed.
-		/// </summary>
-		/// <param name="pollTitleIsNeed"></param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleIsNeed(System.Nullable<bool> pollTitleIsNeed)
-		{
-			int count = -1;
-			return GetByPollTitleIsNeed(pollTitleIsNeed, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleIsNeed.
-		/// </summary>
-		/// <param name="pollTitleIsNeed"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleIsNeed(System.Nullable<bool> pollTitleIsNeed, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByPollTitleIsNeed");
-
-			totalCount = -1;
-			TList<PollTitles> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.PollTitlesProvider.GetByPollTitleIsNeed(transactionManager, pollTitleIsNeed, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
-				/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleIsCheck.
-		/// </summary>
-		/// <param name="pollTitleIsCheck"></param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleIsCheck(System.Nullable<bool> pollTitleIsCheck)
-		{
-			int count = -1;
-			return GetByPollTitleIsCheck(pollTitleIsCheck, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets PollTitles objects from the datasource by PollTitleIsCheck.
-		/// </summary>
-		/// <param name="pollTitleIsCheck"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="PollTitles"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollTitles> GetByPollTitleIsCheck(System.Nullable<bool> pollTitleIsCheck, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByPollTitleIsCheck");
-
-			totalCount = -1;
-			TList<PollTitles> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.PollTitlesProvider.GetByPollTitleIsCheck(transactionManager, pollTitleIsCheck, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
 		#endregion "Get By Index Functions"
 
 	
@@ -424,20 +248,7 @@ namespace galvaren.Services
 			
 			return list;
 		}
-		
-		
-		/// <summary>
-		///	Count of records returned by GetPaged overloads
-		/// </summary>
-		/// <param name="whereClause">The SQL WHERE clause.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Number of records returned by GetPaged overloads.</returns>
-		public int GetTotalItems(string whereClause, out int totalCount)
-		{
-			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
-			
-			return totalCount;
-		}
+
 		
 		/// <summary>
 		///	Find rows using a SQL Where clause (filter) in the datasource.
@@ -500,7 +311,6 @@ namespace galvaren.Services
 			return Find(parameters, null);
 		} 
 
-
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
 		/// </summary>
@@ -513,7 +323,6 @@ namespace galvaren.Services
 			int count = 0;
 			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
 		} 
-
 
 		/// <summary>
 		///	Find rows using dynamic parameters in the datasource.
@@ -917,32 +726,6 @@ namespace galvaren.Services
 		#endregion
 
 			
-		#region DeepLoad By Index Functions
-		
-		/// <summary>
-		/// Gets a <see cref="PollTitles"/> object from the datasourceby its primary key.
-		/// The result is returned as a Composite.
-		/// </summary>
-		/// <param name="pollTitleId"></param>
-		/// <returns>Returns a typed <see cref="PollTitles"/> instance.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual PollTitles DeepLoadByPollTitleId(System.Guid pollTitleId, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
-		{
-			SecurityContext.IsAuthorized("DeepLoadByPollTitleId");
-			
-			bool hasTransaction = ConnectionScope.Current.HasTransaction;
-			
-			PollTitles entity = GetByPollTitleId(pollTitleId);
-			
-			if (entity != null)
-				DeepLoad(entity, deep, deepLoadType, childTypes);
-				
-
-			return entity;
-		}
-		
-		#endregion "DeepLoad By Index Functions"
-
 		#region DeepLoad
 		/// <summary>
 		/// <summary>
@@ -973,7 +756,6 @@ namespace galvaren.Services
 		{
 			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
 		}
-
 
 		/// <summary>
 		///	Deep Loads the <see cref="PollTitles"/> object.
@@ -1196,7 +978,6 @@ namespace galvaren.Services
 		}
 
 		#endregion
-
 
 		#region Misc
 		

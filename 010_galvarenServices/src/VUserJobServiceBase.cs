@@ -164,20 +164,7 @@ namespace galvaren.Services
 			return list;
 		}
 
-		/// <summary>
-		/// GetTotalItems returns the total number of items in the GetAll result set. 
-		/// There is no additional cost to use this as the total is calculated independent of paging.
-		/// </summary>
-		/// <param name="whereClause">Filters the data in the datasource. It is a re-usable portion of SQL 'WHERE' clause but without the 'WHERE' keyword</param>
-		/// <param name="totalCount">out. Total number of records in the datasource</param>
-		/// <returns>int</returns>
-		public int GetTotalItems(string whereClause, out int totalCount)
-		{
-			GetPaged(whereClause, null, 0, defaultMaxRecords, out totalCount);
-			return totalCount;
-		}
 		#endregion
-
 
 		#region Find
 		
@@ -236,7 +223,6 @@ namespace galvaren.Services
 		#endregion Find
 		
 		#region Query
-
 
 		#endregion
 		
