@@ -15,7 +15,7 @@ namespace galvaren.Tests
 		public void RightsCodesAreAddedEditedAndDeleted()
 		{
 			SiteClient browser = SiteClient.Admin();
-			string code = "r" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string code = TestData.Unique("r");
 			browser.Get("Admin/admn_rightsedit.aspx");
 			browser.Post(new Dictionary<string, string> { { "tbxRightsName", "测试权限" }, { "tbxRightsCode", code } }, "btnAdd");
 			Assert.Contains("添加成功", browser.Html);
@@ -49,7 +49,7 @@ namespace galvaren.Tests
 			}
 			AdminUser admin = new AdminUser();
 			admin.AdminUserId = Guid.NewGuid();
-			admin.AdminUserName = "m" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			admin.AdminUserName = TestData.Unique("m");
 			admin.AdminUserPassword = "pw";
 			new AdminUserService().Insert(admin);
 			AdminUserRights grant = new AdminUserRights();
@@ -127,7 +127,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void AdminUsersAreAddedEditedGrantedRightsAndDeleted()
 		{
-			string stamp = Guid.NewGuid().ToString("N").Substring(0, 8);
+			string stamp = TestData.Unique("");
 			Rights first = RightOfCode("a" + stamp, "甲" + stamp);
 			Rights second = RightOfCode("b" + stamp, "乙" + stamp);
 			string name = "u" + stamp;
@@ -193,7 +193,7 @@ namespace galvaren.Tests
 		{
 			AdminUser admin = new AdminUser();
 			admin.AdminUserId = Guid.NewGuid();
-			admin.AdminUserName = "m" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			admin.AdminUserName = TestData.Unique("m");
 			admin.AdminUserPassword = password;
 			new AdminUserService().Insert(admin);
 			return admin;

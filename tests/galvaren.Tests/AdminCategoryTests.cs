@@ -46,7 +46,7 @@ namespace galvaren.Tests
 		private static void EditorWorks(string page, string titleBox, string keyBox)
 		{
 			SiteClient browser = SiteClient.Admin();
-			string name = "c" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string name = TestData.Unique("c");
 			browser.Get("Admin/" + page);
 			foreach (string item in new[] { name + "甲", name + "乙" })
 			{

@@ -17,7 +17,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void ImagesOfACategoryAreUploadedEditedAndDeleted()
 		{
-			string key = "i" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string key = TestData.Unique("i");
 			ImageCategory category = new ImageCategory();
 			category.IcategoryId = Guid.NewGuid();
 			category.IcategoryKey = key;
@@ -77,7 +77,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void LinksOfAnAdCategoryAreAddedEditedAndDeleted()
 		{
-			string key = "l" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string key = TestData.Unique("l");
 			AdCategory category = new AdCategory();
 			category.AdCategoryId = Guid.NewGuid();
 			category.AdCategoryKey = key;
@@ -107,7 +107,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void AdSlotsAreSavedUnderTheirKeys()
 		{
-			string key = "g" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string key = TestData.Unique("g");
 			SiteClient browser = SiteClient.Admin();
 			foreach (string slot in new[] { "1", "2" })
 			{
@@ -132,7 +132,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void HomeBannerImagesAreAddedEditedDeletedAndSwitchedOff()
 		{
-			string name = "s" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string name = TestData.Unique("s");
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/sy.aspx");
 			browser.Post(new Dictionary<string, string> { { "syshow", "RadioButton2" } }, eventTarget: "RadioButton2");
@@ -162,7 +162,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void HomeBannerFlashIsReplacedOnALaterVisit()
 		{
-			string title = "f" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string title = TestData.Unique("f");
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/sy.aspx");
 			browser.Post(new Dictionary<string, string> { { "syshow", "RadioButton1" } }, eventTarget: "RadioButton1");

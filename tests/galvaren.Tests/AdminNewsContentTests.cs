@@ -14,11 +14,6 @@ namespace galvaren.Tests
 	{
 		private static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAICRAEAOw==");
 
-		private static string Unique(string prefix)
-		{
-			return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-		}
-
 		private static Dictionary<string, KeyValuePair<string, byte[]>> Upload()
 		{
 			return new Dictionary<string, KeyValuePair<string, byte[]>> { { "FileUpload1", new KeyValuePair<string, byte[]>("a.gif", Gif) } };
@@ -34,7 +29,7 @@ namespace galvaren.Tests
 		{
 			NewsCategory category = new NewsCategory();
 			category.NcategoryId = Guid.NewGuid();
-			category.NcategoryKey = Unique("n");
+			category.NcategoryKey = TestData.Unique("n");
 			category.NcategoryTitle = "测试新闻类别";
 			new NewsCategoryService().Insert(category);
 			for (int i = 0; i < 10; i++)
@@ -49,7 +44,7 @@ namespace galvaren.Tests
 			browser.Get("Admin/newslistedit.aspx?cid=" + category.NcategoryKey);
 			Assert.Equal(10, Count(browser.Html, "Select$"));
 
-			string title = Unique("图片新闻");
+			string title = TestData.Unique("图片新闻");
 			browser.Post(new Dictionary<string, string> { { "tbxNewsTitle", title }, { "FCKeditor1", "<p>正文</p>" }, { "chkNewsIsHot", "on" } }, Upload(), "btnAdd");
 			Assert.Contains("添加成功", browser.Html);
 			News added = new NewsService().GetByGetByNcategoryKey(category.NcategoryKey).Find("NewsTitle", title);
@@ -75,7 +70,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void KeyedNewsIsSavedOnceAndFoundAgainAndAnEmptyTitleIsFlagged()
 		{
-			string key = Unique("k");
+			string key = TestData.Unique("k");
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/newsedit.aspx?cid=" + key);
 			browser.Post(new Dictionary<string, string> { { "tbxNewsTitle", "第一次" }, { "chkNewsIsNew", "on" } }, "btnUpdate");
@@ -96,7 +91,7 @@ namespace galvaren.Tests
 		{
 			ContentCategory category = new ContentCategory();
 			category.CcategoryId = Guid.NewGuid();
-			category.CcategoryKey = Unique("c");
+			category.CcategoryKey = TestData.Unique("c");
 			new ContentCategoryService().Insert(category);
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/contentlistedit.aspx?cid=" + category.CcategoryKey);
@@ -122,7 +117,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void KeyedContentIsSavedOnceAndFoundAgain()
 		{
-			string key = Unique("k");
+			string key = TestData.Unique("k");
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/ContentEdit.aspx?cid=" + key);
 			browser.Post(new Dictionary<string, string> { { "tbxContentTitle", "简介" }, { "FCKeditor1", "<p>一</p>" } }, "btnUpdate");
@@ -159,8 +154,8 @@ namespace galvaren.Tests
 		[Fact]
 		public void FloatingAdsAreAddedAsTextAndImageEditedAndDeleted()
 		{
-			string text = Unique("文字广告");
-			string image = Unique("图片广告");
+			string text = TestData.Unique("文字广告");
+			string image = TestData.Unique("图片广告");
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/scroll.aspx");
 			browser.Post(new Dictionary<string, string> { { "tbxTitleText", text }, { "FCKeditor1", "<p>漂浮</p>" } }, "btnAddText");
@@ -188,7 +183,7 @@ namespace galvaren.Tests
 		public void MessagesShowNewestFirstPagedAndAreRepliedAndDeleted()
 		{
 			MessageInfoService messageService = new MessageInfoService();
-			string tag = Unique("留言");
+			string tag = TestData.Unique("留言");
 			List<Guid> ids = new List<Guid>();
 			try
 			{

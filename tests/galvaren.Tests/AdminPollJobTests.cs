@@ -15,11 +15,6 @@ namespace galvaren.Tests
 	{
 		private static readonly Dictionary<string, string> None = new Dictionary<string, string>();
 
-		private static string Unique(string prefix)
-		{
-			return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-		}
-
 		/// <summary>The row of the grid holding the text.</summary>
 		private static string Row(string html, string gridId, string text)
 		{
@@ -71,7 +66,7 @@ namespace galvaren.Tests
 		{
 			UserInfo user = new UserInfo();
 			user.UserId = Guid.NewGuid();
-			user.UserName = Unique("u");
+			user.UserName = TestData.Unique("u");
 			user.UserPassword = "123456";
 			new UserInfoService().Insert(user);
 			UserResume resume = new UserResume();
@@ -96,7 +91,7 @@ namespace galvaren.Tests
 			new EducationService().Insert(education);
 			JobInfo job = new JobInfo();
 			job.JobId = Guid.NewGuid();
-			job.JobCode = Unique("J");
+			job.JobCode = TestData.Unique("J");
 			job.JobName = "测试职位";
 			new JobInfoService().Insert(job);
 			UserJob application = new UserJob();
@@ -112,7 +107,7 @@ namespace galvaren.Tests
 		public void PollCategoriesAreAddedEditedAndDeletedWithTheirQuestions()
 		{
 			SiteClient browser = SiteClient.Admin();
-			string first = Unique("投票"), second = Unique("投票");
+			string first = TestData.Unique("投票"), second = TestData.Unique("投票");
 			browser.Get("Admin/admn_PollManage.aspx");
 			browser.Post(None, "Button1");
 			browser.Post(new Dictionary<string, string> { { "txPollCategoryTitle", "" } }, "ButtonUpdate");
@@ -144,7 +139,7 @@ namespace galvaren.Tests
 			browser.Get("Admin/PollView.aspx");
 			Assert.Contains("alert('没有必要的参数')", browser.Html);
 
-			PollCategory poll = NewPoll(Unique("投票"));
+			PollCategory poll = NewPoll(TestData.Unique("投票"));
 			browser.Get("Admin/PollView.aspx?PollCategoryID=" + poll.PollCategoryId);
 			Assert.Contains(poll.PollCategoryTitle, browser.Html);
 			browser.Post(new Dictionary<string, string> { { "txPollTitleName", "单选问题" } }, "btnPollTitleSave");
@@ -173,7 +168,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void PollResultShowsBarsAndPercentagesOfTheVotes()
 		{
-			PollCategory poll = NewPoll(Unique("投票"));
+			PollCategory poll = NewPoll(TestData.Unique("投票"));
 			PollTitles question = NewQuestion(poll, "结果问题");
 			NewAnswer(question, "一票", 1);
 			NewAnswer(question, "三票", 3);
@@ -204,9 +199,9 @@ namespace galvaren.Tests
 			Links project = new Links();
 			project.LinkId = Guid.NewGuid();
 			project.AdCategoryId = projects[0].AdCategoryId;
-			project.LinkTitle = Unique("项目");
+			project.LinkTitle = TestData.Unique("项目");
 			new LinksService().Insert(project);
-			string first = Unique("J"), second = Unique("J");
+			string first = TestData.Unique("J"), second = TestData.Unique("J");
 
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/jobinfoedit.aspx");
@@ -240,11 +235,11 @@ namespace galvaren.Tests
 		[Fact]
 		public void MembersShowTheirResumesAndAreDeletedWithThem()
 		{
-			UserResume resume = NewApplicant(Unique("张"), new DateTime(1990, 1, 1), "本科");
+			UserResume resume = NewApplicant(TestData.Unique("张"), new DateTime(1990, 1, 1), "本科");
 			UserInfo withResume = new UserInfoService().GetByUserId(resume.UserId.Value);
 			UserInfo withoutResume = new UserInfo();
 			withoutResume.UserId = Guid.NewGuid();
-			withoutResume.UserName = Unique("u");
+			withoutResume.UserName = TestData.Unique("u");
 			new UserInfoService().Insert(withoutResume);
 
 			SiteClient browser = SiteClient.Admin();
@@ -267,7 +262,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void ApplicationsAreSearchedViewedAndDeleted()
 		{
-			string surname = Unique("李");
+			string surname = TestData.Unique("李");
 			UserResume young = NewApplicant(surname + "甲", DateTime.Today.AddYears(-20), "本科");
 			UserResume old = NewApplicant(surname + "乙", DateTime.Today.AddYears(-45), "硕士");
 
@@ -276,7 +271,7 @@ namespace galvaren.Tests
 			browser.Post(new Dictionary<string, string> { { "tbxSearch", surname } }, "btnSearch");
 			Assert.Contains(young.RealName, browser.Html);
 			Assert.Contains(old.RealName, browser.Html);
-			browser.Post(new Dictionary<string, string> { { "tbxSearch", Unique("无") }, { "ddlAge", "41-50岁" } }, "btnSearch");
+			browser.Post(new Dictionary<string, string> { { "tbxSearch", TestData.Unique("无") }, { "ddlAge", "41-50岁" } }, "btnSearch");
 			Assert.Contains(old.RealName, browser.Html);
 			Assert.DoesNotContain(young.RealName, browser.Html);
 
@@ -294,7 +289,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void ResumesAreExportedToWord()
 		{
-			string surname = Unique("王");
+			string surname = TestData.Unique("王");
 			UserResume first = NewApplicant(surname + "甲", new DateTime(1990, 1, 1), "本科");
 			UserResume second = NewApplicant(surname + "乙", new DateTime(1991, 1, 1), "大专");
 			Encoding gb2312 = Encoding.GetEncoding("GB2312");
@@ -324,7 +319,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void OlderApplicationsPageShowsAndExportsAResume()
 		{
-			UserResume resume = NewApplicant(Unique("赵"), new DateTime(1990, 1, 1), "本科");
+			UserResume resume = NewApplicant(TestData.Unique("赵"), new DateTime(1990, 1, 1), "本科");
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/test.aspx");
 			browser.Post(None, eventTarget: "GridView1", eventArgument: "Select$" + browser.RowOf("GridView1", resume.RealName));

@@ -29,7 +29,7 @@ namespace galvaren.Tests
 		{
 			NewsProviderBase provider = DataRepository.NewsProvider;
 			Guid category = Guid.NewGuid();
-			string key = "k" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string key = TestData.Unique("k");
 			News first = NewNews(category, key, "第一条");
 			News second = NewNews(category, key, "第二条");
 			Assert.True(provider.Insert(null, first));
@@ -100,7 +100,7 @@ namespace galvaren.Tests
 		{
 			Rights rights = new Rights();
 			rights.RightsId = Guid.NewGuid();
-			rights.RightsCode = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			rights.RightsCode = TestData.Unique("t");
 			DataRepository.RightsProvider.Insert(null, rights);
 			Guid admin = Guid.NewGuid();
 

@@ -12,11 +12,6 @@ namespace galvaren.Tests
 	/// </summary>
 	public class FrontContentTests
 	{
-		private static string Unique(string prefix)
-		{
-			return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-		}
-
 		private static NewsCategory NewsCategoryOf(string key)
 		{
 			NewsCategoryService service = new NewsCategoryService();
@@ -101,7 +96,7 @@ namespace galvaren.Tests
 			image.ImageId = Guid.NewGuid();
 			image.IcategoryId = category.IcategoryId;
 			image.ImageTitle = title;
-			image.ImageUrl = Unique("i") + ".png";
+			image.ImageUrl = TestData.Unique("i") + ".png";
 			new ImagesService().Insert(image);
 			return image;
 		}
@@ -114,7 +109,7 @@ namespace galvaren.Tests
 			link.LinkKey = key;
 			link.LinkTitle = title;
 			link.LinkUrl = url;
-			link.LinkValue = Unique("l") + ".png";
+			link.LinkValue = TestData.Unique("l") + ".png";
 			link.LinkIsActive = active;
 			new LinksService().Insert(link);
 			return link;
@@ -123,13 +118,13 @@ namespace galvaren.Tests
 		[Fact]
 		public void HomeShowsHomeMarkedNewsImagesMemberLinksAndSearchesFromItsBox()
 		{
-			string word = Unique("w");
-			News company = AddNews(NewsCategoryOf("gsxw"), Unique("公司"), "内容" + word, true, 0);
-			News company2 = AddNews(NewsCategoryOf("gsxw"), Unique("公司"), "内容", true, 1);
-			News notHome = AddNews(NewsCategoryOf("gsxw"), Unique("公司"), "内容", false, 0);
-			News project = AddNews(NewsCategoryOf("xmxw"), Unique("项目"), "内容", true, 0);
-			Images image = AddImage(ImageCategoryOf("sy"), Unique("首页图"));
-			Links member = AddLink(AdCategoryOf("zxcy").AdCategoryId, null, Unique("成员"), "http://" + Unique("m") + ".example/", false);
+			string word = TestData.Unique("w");
+			News company = AddNews(NewsCategoryOf("gsxw"), TestData.Unique("公司"), "内容" + word, true, 0);
+			News company2 = AddNews(NewsCategoryOf("gsxw"), TestData.Unique("公司"), "内容", true, 1);
+			News notHome = AddNews(NewsCategoryOf("gsxw"), TestData.Unique("公司"), "内容", false, 0);
+			News project = AddNews(NewsCategoryOf("xmxw"), TestData.Unique("项目"), "内容", true, 0);
+			Images image = AddImage(ImageCategoryOf("sy"), TestData.Unique("首页图"));
+			Links member = AddLink(AdCategoryOf("zxcy").AdCategoryId, null, TestData.Unique("成员"), "http://" + TestData.Unique("m") + ".example/", false);
 
 			SiteClient browser = new SiteClient();
 			browser.Get("index.aspx");
@@ -158,8 +153,8 @@ namespace galvaren.Tests
 				flash.LinkIsActive = false;
 			links.Update(flashes);
 			Guid? ads = AdCategoryOf("gggl").AdCategoryId;
-			Links first = AddLink(ads, "syimg", Unique("横幅"), "http://a.example/", true);
-			Links second = AddLink(ads, "syimg", Unique("横幅"), "http://b.example/", true);
+			Links first = AddLink(ads, "syimg", TestData.Unique("横幅"), "http://a.example/", true);
+			Links second = AddLink(ads, "syimg", TestData.Unique("横幅"), "http://b.example/", true);
 
 			SiteClient browser = new SiteClient();
 			browser.Get("index.aspx");
@@ -174,7 +169,7 @@ namespace galvaren.Tests
 			foreach (Links old in images)
 				old.LinkIsActive = false;
 			links.Update(images);
-			Links movie = AddLink(ads, "syflash", Unique("动画"), "http://c.example/", true);
+			Links movie = AddLink(ads, "syflash", TestData.Unique("动画"), "http://c.example/", true);
 			browser.Get("index.aspx");
 			Assert.Contains("<embed src='zhixinimages/" + movie.LinkValue + "'", browser.Html);
 			Assert.DoesNotContain("var pics=", browser.Html);
@@ -192,8 +187,8 @@ namespace galvaren.Tests
 			Assert.DoesNotContain("PopupContent.aspx", browser.Html);
 			Assert.DoesNotContain("AdContentHtml", browser.Html);
 
-			Contents popup = AddContent(null, "tanchu", Unique("公告"), "<p>公告正文</p>");
-			Contents text = AddContent(null, "fudong", Unique("浮动"), "<p>浮动正文</p>");
+			Contents popup = AddContent(null, "tanchu", TestData.Unique("公告"), "<p>公告正文</p>");
+			Contents text = AddContent(null, "fudong", TestData.Unique("浮动"), "<p>浮动正文</p>");
 			text.ContentKeyWord = "text";
 			contents.Update(text);
 			browser.Get("index.aspx");
@@ -203,9 +198,9 @@ namespace galvaren.Tests
 			Assert.Contains(popup.ContentTitle, browser.Html);
 			Assert.Contains("<p>公告正文</p>", browser.Html);
 
-			Contents picture = AddContent(null, "fudong", Unique("浮动"), null);
+			Contents picture = AddContent(null, "fudong", TestData.Unique("浮动"), null);
 			picture.ContentKeyWord = "img";
-			picture.ContentImage = Unique("f") + ".png";
+			picture.ContentImage = TestData.Unique("f") + ".png";
 			picture.ContentDescription = "http://float.example/";
 			contents.Update(picture);
 			browser.Get("index.aspx");
@@ -217,28 +212,28 @@ namespace galvaren.Tests
 		[Fact]
 		public void SearchListsNewsWhoseTitleOrContentHoldsTheWords()
 		{
-			string word = Unique("搜");
-			NewsCategory category = NewsCategoryOf(Unique("c"));
+			string word = TestData.Unique("搜");
+			NewsCategory category = NewsCategoryOf(TestData.Unique("c"));
 			News byTitle = AddNews(category, "标题" + word, "无关", false, 0);
-			News byContent = AddNews(category, Unique("正文"), "<p>前" + word + "后</p>", false, 0);
-			News other = AddNews(category, Unique("其他"), "无关", false, 0);
+			News byContent = AddNews(category, TestData.Unique("正文"), "<p>前" + word + "后</p>", false, 0);
+			News other = AddNews(category, TestData.Unique("其他"), "无关", false, 0);
 
 			SiteClient browser = new SiteClient();
 			browser.Get("searchresult.aspx?id=" + Uri.EscapeDataString(word));
 			Assert.Contains("newscontent.aspx?id=" + byTitle.NewsId, browser.Html);
 			Assert.Contains(byContent.NewsTitle, browser.Html);
 			Assert.DoesNotContain(other.NewsTitle, browser.Html);
-			browser.Get("searchresult.aspx?id=" + Unique("none"));
+			browser.Get("searchresult.aspx?id=" + TestData.Unique("none"));
 			Assert.DoesNotContain("newscontent.aspx", browser.Html);
 		}
 
 		[Fact]
 		public void ContentPagesShowTheContentOfTheKeyWithTheirBannerAndContentPageTakesAnIdToo()
 		{
-			string key = Unique("k");
-			Contents content = AddContent(null, key, Unique("标题"), "<p>正文" + key + "</p>");
-			Links banner = AddLink(null, "rlzy", Unique("横幅"), "http://r.example/", false);
-			Links gsqd = AddLink(null, "gsqd", Unique("企业"), "http://q.example/", false);
+			string key = TestData.Unique("k");
+			Contents content = AddContent(null, key, TestData.Unique("标题"), "<p>正文" + key + "</p>");
+			Links banner = AddLink(null, "rlzy", TestData.Unique("横幅"), "http://r.example/", false);
+			Links gsqd = AddLink(null, "gsqd", TestData.Unique("企业"), "http://q.example/", false);
 
 			SiteClient browser = new SiteClient();
 			foreach (string page in new[] { "aboutzhixin", "other", "clientcenter", "HumanResources", "buildingcontent", "content" })
@@ -253,9 +248,9 @@ namespace galvaren.Tests
 
 			browser.Get("content.aspx?id=" + content.ContentId);
 			Assert.Contains("<h2 id=\"_contentTitle\">" + content.ContentTitle + "</h2>", browser.Html);
-			browser.Get("content.aspx?id=" + Unique("none"));
+			browser.Get("content.aspx?id=" + TestData.Unique("none"));
 			Assert.Contains("<h2 id=\"_contentTitle\"></h2>", browser.Html);
-			browser.Get("aboutzhixin.aspx?id=" + Unique("none"));
+			browser.Get("aboutzhixin.aspx?id=" + TestData.Unique("none"));
 			Assert.DoesNotContain("<h2>", browser.Html);
 			new ContentsService().Delete(content.ContentId);
 			new LinksService().Delete(banner.LinkId);
@@ -265,10 +260,10 @@ namespace galvaren.Tests
 		[Fact]
 		public void BuildingShowsProjectBlocksNewsAndImagesAndBuildingListPagesACategory()
 		{
-			Contents landmark = AddContent(ContentCategoryOf("dbxm").CcategoryId, null, Unique("地标"), "详情");
-			Contents assets = AddContent(ContentCategoryOf("zcgl").CcategoryId, null, Unique("资产"), "详情");
-			News news = AddNews(NewsCategoryOf("zxdt"), Unique("动态"), "内容", false, 0);
-			Images image = AddImage(ImageCategoryOf("cyly"), Unique("产业图"));
+			Contents landmark = AddContent(ContentCategoryOf("dbxm").CcategoryId, null, TestData.Unique("地标"), "详情");
+			Contents assets = AddContent(ContentCategoryOf("zcgl").CcategoryId, null, TestData.Unique("资产"), "详情");
+			News news = AddNews(NewsCategoryOf("zxdt"), TestData.Unique("动态"), "内容", false, 0);
+			Images image = AddImage(ImageCategoryOf("cyly"), TestData.Unique("产业图"));
 			SiteClient browser = new SiteClient();
 			browser.Get("building.aspx");
 			Assert.Contains("content.aspx?id=" + landmark.ContentId + "'>" + landmark.ContentTitle, browser.Html);
@@ -278,25 +273,25 @@ namespace galvaren.Tests
 			new ContentsService().Delete(new TList<Contents> { landmark, assets });
 			new ImagesService().Delete(image.ImageId);
 
-			string key = Unique("b");
+			string key = TestData.Unique("b");
 			ContentCategory category = ContentCategoryOf(key);
 			List<string> titles = new List<string>();
 			for (int i = 0; i < 11; i++)
-				titles.Add(AddContent(category.CcategoryId, null, Unique("项目"), "详情").ContentTitle);
+				titles.Add(AddContent(category.CcategoryId, null, TestData.Unique("项目"), "详情").ContentTitle);
 			browser.Get("buildinglist.aspx?id=" + key);
 			Assert.Contains(category.CcategoryTitle, browser.Html);
 			Assert.Equal(10, titles.FindAll(t => browser.Html.Contains(t)).Count);
 			browser.Post(new Dictionary<string, string>(), eventTarget: "AspNetPager1", eventArgument: "2");
 			Assert.Single(titles.FindAll(t => browser.Html.Contains(t)));
-			browser.Get("buildinglist.aspx?id=" + Unique("none"));
+			browser.Get("buildinglist.aspx?id=" + TestData.Unique("none"));
 			Assert.DoesNotContain("content.aspx?id=", browser.Html);
 		}
 
 		[Fact]
 		public void NewsCenterShowsTheCategoryBlocksAndNewsListPagesACategoryNewestFirst()
 		{
-			News company = AddNews(NewsCategoryOf("gsxw"), Unique("公司"), "内容", false, 0);
-			News media = AddNews(NewsCategoryOf("mtkzx"), Unique("媒体"), "内容", false, 0);
+			News company = AddNews(NewsCategoryOf("gsxw"), TestData.Unique("公司"), "内容", false, 0);
+			News media = AddNews(NewsCategoryOf("mtkzx"), TestData.Unique("媒体"), "内容", false, 0);
 			Images picture = AddImage(ImageCategoryOf("xwzx"), "公司新闻");
 			SiteClient browser = new SiteClient();
 			browser.Get("newscenter.aspx");
@@ -306,11 +301,11 @@ namespace galvaren.Tests
 			new NewsService().Delete(new TList<News> { company, media });
 			new ImagesService().Delete(picture.ImageId);
 
-			string key = Unique("n");
+			string key = TestData.Unique("n");
 			NewsCategory category = NewsCategoryOf(key);
 			List<News> list = new List<News>();
 			for (int i = 0; i < 11; i++)
-				list.Add(AddNews(category, Unique("新闻"), "内容", false, i));
+				list.Add(AddNews(category, TestData.Unique("新闻"), "内容", false, i));
 			browser.Get("newsinfolist.aspx?id=" + key);
 			Assert.Contains(category.NcategoryTitle, browser.Html);
 			Assert.Contains(list[0].NewsTitle, browser.Html);
@@ -318,7 +313,7 @@ namespace galvaren.Tests
 			browser.Post(new Dictionary<string, string>(), eventTarget: "AspNetPager1", eventArgument: "2");
 			Assert.Contains(list[10].NewsTitle, browser.Html);
 			Assert.DoesNotContain(list[0].NewsTitle, browser.Html);
-			browser.Get("newsinfolist.aspx?id=" + Unique("none"));
+			browser.Get("newsinfolist.aspx?id=" + TestData.Unique("none"));
 			Assert.DoesNotContain("newscontent.aspx", browser.Html);
 		}
 
@@ -328,7 +323,7 @@ namespace galvaren.Tests
 			NewsCategory category = NewsCategoryOf("hdxw");
 			List<News> list = new List<News>();
 			for (int i = 0; i < 11; i++)
-				list.Add(AddNews(category, Unique("活动"), "内容", false, i - 60));
+				list.Add(AddNews(category, TestData.Unique("活动"), "内容", false, i - 60));
 			SiteClient browser = new SiteClient();
 			browser.Get("ActivityNews.aspx");
 			Assert.Contains(list[0].NewsTitle, browser.Html);
@@ -341,7 +336,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void NewsContentShowsTheNewsOfTheIdAndNothingForAnUnknownOne()
 		{
-			News news = AddNews(NewsCategoryOf(Unique("c")), Unique("新闻"), "<p>正文内容</p>", false, 0);
+			News news = AddNews(NewsCategoryOf(TestData.Unique("c")), TestData.Unique("新闻"), "<p>正文内容</p>", false, 0);
 			SiteClient browser = new SiteClient();
 			browser.Get("newscontent.aspx?id=" + news.NewsId);
 			Assert.Contains("<h2>" + news.NewsTitle + "</h2>", browser.Html);
@@ -354,8 +349,8 @@ namespace galvaren.Tests
 		public void FriendsListsTheYqljLinksAddingHttpWhereMissing()
 		{
 			Guid? category = AdCategoryOf("yqlj").AdCategoryId;
-			Links bare = AddLink(category, null, Unique("友链"), Unique("www.") + ".example", false);
-			Links full = AddLink(category, null, Unique("友链"), "http://" + Unique("f") + ".example/", false);
+			Links bare = AddLink(category, null, TestData.Unique("友链"), TestData.Unique("www.") + ".example", false);
+			Links full = AddLink(category, null, TestData.Unique("友链"), "http://" + TestData.Unique("f") + ".example/", false);
 			SiteClient browser = new SiteClient();
 			browser.Get("friends.aspx");
 			Assert.Contains("href=\"http://" + bare.LinkUrl + "\" target=\"_blank\">" + bare.LinkTitle, browser.Html);
@@ -367,7 +362,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void LinkRedirectGoesToTheLinksUrlOrToTheJobsWithoutAnId()
 		{
-			Links link = AddLink(null, null, Unique("链接"), ConfigurationManager.AppSettings["SiteUrl"] + "industry.aspx", false);
+			Links link = AddLink(null, null, TestData.Unique("链接"), ConfigurationManager.AppSettings["SiteUrl"] + "industry.aspx", false);
 			SiteClient browser = new SiteClient();
 			browser.Get("LinkRedirectPage.aspx?id=" + link.LinkId);
 			Assert.Equal("/industry.aspx", browser.Url.AbsolutePath);

@@ -13,11 +13,6 @@ namespace galvaren.Tests
 	/// </summary>
 	public class FrontMemberTests
 	{
-		private static string Unique(string prefix)
-		{
-			return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-		}
-
 		/// <summary>The __doPostBack target of the first link of that id after the text.</summary>
 		private static string TargetAfter(string html, string text, string id)
 		{
@@ -48,7 +43,7 @@ namespace galvaren.Tests
 		{
 			UserInfo member = new UserInfo();
 			member.UserId = Guid.NewGuid();
-			member.UserName = Unique("u");
+			member.UserName = TestData.Unique("u");
 			member.UserPassword = "secret1";
 			return member;
 		}
@@ -65,7 +60,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void MessagesAreLeftAndListedNewestFirstOnPages()
 		{
-			string tag = Unique("m");
+			string tag = TestData.Unique("m");
 			MessageInfoService messages = new MessageInfoService();
 			for (int i = 0; i < 10; i++)
 			{
@@ -104,7 +99,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void PollsAreListedAndVotesRaiseTheCounts()
 		{
-			string tag = Unique("p");
+			string tag = TestData.Unique("p");
 			PollCategory now = new PollCategory();
 			now.PollCategoryId = Guid.NewGuid();
 			now.PollCategoryTitle = tag + "now";
@@ -157,7 +152,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void RegisteringNeedsALongConfirmedPasswordAndSignsIn()
 		{
-			string name = Unique("r");
+			string name = TestData.Unique("r");
 			SiteClient browser = new SiteClient();
 			browser.Get("register.aspx");
 			browser.Post(new Dictionary<string, string> { { "tbxUserName", name }, { "tbxPassword", "12345" }, { "tbxConfirmPwd", "12345" } }, "btnRegister");
@@ -182,7 +177,7 @@ namespace galvaren.Tests
 			browser.Get("updatepwd.aspx");
 			Assert.Contains("value=\"" + member.UserName + "\"", browser.Html);
 			Assert.DoesNotContain("原密码不正确", browser.Html);
-			string name = Unique("n");
+			string name = TestData.Unique("n");
 			browser.Post(new Dictionary<string, string> { { "tbxUserName", name }, { "tbxOldPwd", "wrong" }, { "tbxNewPwd", "newsecret" }, { "tbxConfirmPwd", "newsecret" } }, "btnRegister");
 			Assert.Contains("原密码不正确", browser.Html);
 			browser.Post(new Dictionary<string, string> { { "tbxUserName", name }, { "tbxOldPwd", "secret1" }, { "tbxNewPwd", "newsecret" }, { "tbxConfirmPwd", "newsecret" } }, "btnRegister");
@@ -197,7 +192,7 @@ namespace galvaren.Tests
 		{
 			JobInfo job = new JobInfo();
 			job.JobId = Guid.NewGuid();
-			job.JobCode = Unique("j");
+			job.JobCode = TestData.Unique("j");
 			job.JobName = name;
 			job.JobNature = nature;
 			job.JobCity = city;
@@ -226,7 +221,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void PostingsAreSearchedTickedAndAppliedForByAMemberWithAResume()
 		{
-			string tag = Unique("j");
+			string tag = TestData.Unique("j");
 			JobInfo first = NewPosting(tag + "甲", "全职", "北京", "start");
 			JobInfo second = NewPosting(tag + "乙", "兼职", "上海", "start");
 			NewPosting(tag + "丙", "全职", "北京", "stop");
@@ -267,7 +262,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void OnePostingIsShownAndAppliedFor()
 		{
-			JobInfo job = NewPosting(Unique("j"), "全职", "北京", "start");
+			JobInfo job = NewPosting(TestData.Unique("j"), "全职", "北京", "start");
 			UserInfo member = NewMember();
 			SiteClient browser = SignedIn(member);
 			browser.Get("jobmain.aspx?id=" + job.JobId);
@@ -293,7 +288,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void ResumeWithPhotoAttachmentsWorkAndEducationIsSavedAndShownAgain()
 		{
-			string tag = Unique("cv");
+			string tag = TestData.Unique("cv");
 			MajorCategory major = new MajorCategory();
 			major.MajorCategoryId = Guid.NewGuid();
 			major.MajorCategoryName = tag;

@@ -10,11 +10,6 @@ namespace galvaren.Tests
 	/// </summary>
 	public class ServiceTests
 	{
-		private static string Unique(string prefix)
-		{
-			return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-		}
-
 		[Fact]
 		public void VotesRaiseCountsAndDeletingACategoryDeletesItsQuestionsAndAnswers()
 		{
@@ -52,11 +47,11 @@ namespace galvaren.Tests
 			JobInfoService service = new JobInfoService();
 			JobInfo started = new JobInfo();
 			started.JobId = Guid.NewGuid();
-			started.JobCode = Unique("j");
+			started.JobCode = TestData.Unique("j");
 			started.JobProjectKey = "start";
 			JobInfo stopped = new JobInfo();
 			stopped.JobId = Guid.NewGuid();
-			stopped.JobCode = Unique("j");
+			stopped.JobCode = TestData.Unique("j");
 			stopped.JobProjectKey = "stop";
 			service.Insert(started);
 			service.Insert(stopped);
