@@ -106,8 +106,7 @@ namespace galvaren.Data.Bases
 		/// </summary>
 		protected static ColumnEnumAttribute ColumnOf(EntityColumn column)
 		{
-			object[] attributes = typeof(EntityColumn).GetField(column.ToString()).GetCustomAttributes(typeof(ColumnEnumAttribute), false);
-			return (ColumnEnumAttribute)attributes[0];
+			return ColumnEnumAttribute.Of(typeof(EntityColumn), column.ToString());
 		}
 
 		private void AppendClause(EntityColumn column, string op, string value)

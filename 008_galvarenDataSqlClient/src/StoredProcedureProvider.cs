@@ -38,10 +38,9 @@ namespace galvaren.Data.SqlClient
 			StringBuilder columns = new StringBuilder();
 			foreach (string name in Enum.GetNames(columnEnum))
 			{
-				object[] attributes = columnEnum.GetField(name).GetCustomAttributes(typeof(ColumnEnumAttribute), false);
 				if (columns.Length > 0)
 					columns.Append(", ");
-				columns.Append(((ColumnEnumAttribute)attributes[0]).Name);
+				columns.Append(ColumnEnumAttribute.Of(columnEnum, name).Name);
 			}
 
 			string where = String.IsNullOrEmpty(filters.FilterExpression) ? "" : " WHERE " + filters.FilterExpression;

@@ -32,6 +32,14 @@ namespace galvaren.Entities
 		}
 
 		/// <summary>
+		/// The attribute of the member of that name of an XColumn enumeration.
+		/// </summary>
+		public static ColumnEnumAttribute Of(Type columnEnum, string memberName)
+		{
+			return (ColumnEnumAttribute)columnEnum.GetField(memberName).GetCustomAttributes(typeof(ColumnEnumAttribute), false)[0];
+		}
+
+		/// <summary>
 		/// The name of the column in the database.
 		/// </summary>
 		public string Name
