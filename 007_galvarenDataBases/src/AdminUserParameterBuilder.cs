@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public AdminUserParameterBuilder() : base() {}
 		
-		public AdminUserParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public AdminUserParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

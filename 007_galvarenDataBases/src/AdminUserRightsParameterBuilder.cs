@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public AdminUserRightsParameterBuilder() : base() {}
 		
-		public AdminUserRightsParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public AdminUserRightsParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

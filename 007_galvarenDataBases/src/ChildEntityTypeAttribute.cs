@@ -14,13 +14,5 @@ namespace galvaren.Data
 		{
 			this.entityType = entityType;
 		}
-
-		/// <summary>
-		/// The type of the child property.
-		/// </summary>
-		public Type EntityType
-		{
-			get { return entityType; }
-		}
 	}
 }

@@ -23,30 +23,6 @@ namespace galvaren.Data.Bases
 			this.methodName = methodName;
 			this.entity = entity;
 		}
-
-		/// <summary>
-		/// The command.
-		/// </summary>
-		public DbCommand Command
-		{
-			get { return command; }
-		}
-
-		/// <summary>
-		/// The provider method that runs it ("Insert", "Find", ...).
-		/// </summary>
-		public string MethodName
-		{
-			get { return methodName; }
-		}
-
-		/// <summary>
-		/// The entity the command writes, if any.
-		/// </summary>
-		public object Entity
-		{
-			get { return entity; }
-		}
 	}
 
 	/// <summary>

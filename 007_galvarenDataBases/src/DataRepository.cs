@@ -60,19 +60,9 @@ namespace galvaren.Data
 			get { return Provider.PollCategoryProvider; }
 		}
 
-		public static NewsCategoryProviderBase NewsCategoryProvider
-		{
-			get { return Provider.NewsCategoryProvider; }
-		}
-
 		public static PollTitleItemsProviderBase PollTitleItemsProvider
 		{
 			get { return Provider.PollTitleItemsProvider; }
-		}
-
-		public static MessageInfoProviderBase MessageInfoProvider
-		{
-			get { return Provider.MessageInfoProvider; }
 		}
 
 		public static UserResumeProviderBase UserResumeProvider
@@ -95,11 +85,6 @@ namespace galvaren.Data
 			get { return Provider.WorkExperienceProvider; }
 		}
 
-		public static UserInfoProviderBase UserInfoProvider
-		{
-			get { return Provider.UserInfoProvider; }
-		}
-
 		public static PollTitlesProviderBase PollTitlesProvider
 		{
 			get { return Provider.PollTitlesProvider; }
@@ -118,11 +103,6 @@ namespace galvaren.Data
 		public static ContentsProviderBase ContentsProvider
 		{
 			get { return Provider.ContentsProvider; }
-		}
-
-		public static AdminUserRightsProviderBase AdminUserRightsProvider
-		{
-			get { return Provider.AdminUserRightsProvider; }
 		}
 
 		public static AdCategoryProviderBase AdCategoryProvider
@@ -150,11 +130,6 @@ namespace galvaren.Data
 			get { return Provider.MajorCategoryProvider; }
 		}
 
-		public static JobInfoProviderBase JobInfoProvider
-		{
-			get { return Provider.JobInfoProvider; }
-		}
-
 		public static EducationProviderBase EducationProvider
 		{
 			get { return Provider.EducationProvider; }
@@ -163,26 +138,6 @@ namespace galvaren.Data
 		public static ImagesProviderBase ImagesProvider
 		{
 			get { return Provider.ImagesProvider; }
-		}
-
-		public static VAdminUserRightsProviderBase VAdminUserRightsProvider
-		{
-			get { return Provider.VAdminUserRightsProvider; }
-		}
-
-		public static VEducationProviderBase VEducationProvider
-		{
-			get { return Provider.VEducationProvider; }
-		}
-
-		public static VUserJobProviderBase VUserJobProvider
-		{
-			get { return Provider.VUserJobProvider; }
-		}
-
-		public static VUserResumeProviderBase VUserResumeProvider
-		{
-			get { return Provider.VUserResumeProvider; }
 		}
 	}
 }

@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public JobInfoParameterBuilder() : base() {}
 		
-		public JobInfoParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public JobInfoParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public LinksParameterBuilder() : base() {}
 		
-		public LinksParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public LinksParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

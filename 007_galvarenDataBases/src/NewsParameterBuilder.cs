@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public NewsParameterBuilder() : base() {}
 		
-		public NewsParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public NewsParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

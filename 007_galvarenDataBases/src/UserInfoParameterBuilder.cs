@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public UserInfoParameterBuilder() : base() {}
 		
-		public UserInfoParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public UserInfoParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public VAdminUserRightsParameterBuilder() : base() {}
 		
-		public VAdminUserRightsParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public VAdminUserRightsParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

@@ -13,10 +13,6 @@ namespace galvaren.Data.Bases
 		#region Contructors
 		public VUserResumeParameterBuilder() : base() {}
 		
-		public VUserResumeParameterBuilder(bool ignoreCase) : base(ignoreCase) {}
-	
-		public VUserResumeParameterBuilder(bool ignoreCase, bool useAnd) : base(ignoreCase, useAnd) {}
-	
 		#endregion
 	}
 	

@@ -19,13 +19,5 @@ namespace galvaren.Entities
 		{
 			this.entity = entity;
 		}
-
-		/// <summary>
-		/// The entity or list that is not valid.
-		/// </summary>
-		public object Entity
-		{
-			get { return entity; }
-		}
 	}
 }

@@ -17,13 +17,5 @@ namespace galvaren.Entities
 		{
 			this.text = text;
 		}
-
-		/// <summary>
-		/// The text of the enumeration member.
-		/// </summary>
-		public string Text
-		{
-			get { return text; }
-		}
 	}
 }

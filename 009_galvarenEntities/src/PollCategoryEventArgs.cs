@@ -7,23 +7,5 @@ namespace galvaren.Entities
 	/// </summary>
 	public class PollCategoryEventArgs : EventArgs
 	{
-		private PollCategoryColumn column;
-		private object value;
-
-		public PollCategoryEventArgs(PollCategoryColumn column, object value)
-		{
-			this.column = column;
-			this.value = value;
-		}
-
-		public PollCategoryColumn Column
-		{
-			get { return column; }
-		}
-
-		public object Value
-		{
-			get { return value; }
-		}
 	}
 }

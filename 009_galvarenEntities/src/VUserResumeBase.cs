@@ -446,14 +446,6 @@ namespace galvaren.Entities
 		}
 
 		/// <summary>
-		/// True when a property was set since the row was read.
-		/// </summary>
-		public virtual bool IsDirty
-		{
-			get { return isDirty; }
-		}
-
-		/// <summary>
 		/// Marks the row as holding what the view holds.
 		/// </summary>
 		public virtual void AcceptChanges()

@@ -188,50 +188,6 @@ namespace galvaren.Services
 			}
 			return entity;
 		}
-				/// <summary>
-		///	Gets Links objects from the datasource by LinkTitle.
-		/// </summary>
-		/// <param name="linkTitle"></param>
-		/// <returns>Returns a list of <see cref="Links"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<Links> GetByLinkTitle(string linkTitle)
-		{
-			int count = -1;
-			return GetByLinkTitle(linkTitle, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets Links objects from the datasource by LinkTitle.
-		/// </summary>
-		/// <param name="linkTitle"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="Links"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<Links> GetByLinkTitle(string linkTitle, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByLinkTitle");
-
-			totalCount = -1;
-			TList<Links> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.LinksProvider.GetByLinkTitle(transactionManager, linkTitle, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
 		#endregion "Get By Index Functions"
 
 	
@@ -283,28 +239,6 @@ namespace galvaren.Services
 		/// <summary>
 		///	Gets a page of <see cref="Links"/> objects from the datasource.
 		/// </summary>
-		/// <param name="totalCount"></param>
-		/// <returns>Returns an instance of <see cref="TList{Links}"/> class.</returns>		
-		public virtual TList<Links> GetPaged(out int totalCount)
-		{
-			return GetPaged(null, null, 0, defaultMaxRecords, out totalCount);
-		}
-		
-		/// <summary>
-		///	Gets a page of <see cref="Links"/> objects from the datasource.
-		/// </summary>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns an instance of <see cref="Links"/> class.</returns>		
-		public virtual TList<Links> GetPaged(int start, int pageLength, out int totalCount)
-		{
-			return GetPaged(null, null, start, pageLength, out totalCount);
-		}
-				
-		/// <summary>
-		///	Gets a page of <see cref="Links"/> objects from the datasource.
-		/// </summary>
 		/// <param name="whereClause">The SQL WHERE clause.</param>
 		/// <param name="orderBy">The SQL ORDER BY clause.</param>
 		/// <param name="start">Row number at which to start reading.</param>
@@ -337,19 +271,6 @@ namespace galvaren.Services
 		}
 
 		
-		/// <summary>
-		///	Find rows using a SQL Where clause (filter) in the datasource.
-		/// </summary>
-		/// <param name="whereClause">The SQL WHERE clause.</param>
-		/// <returns>Returns a typed collection of <see cref="Links"/> instances.</returns>
-		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
-		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
-		public virtual TList<Links> Find(string whereClause)
-		{
-			int count = -1;
-			return Find(whereClause, 0, defaultMaxRecords, out count);
-		}
-
 		/// <summary>
 		///	Find rows using a SQL Where clause (filter) in the datasource.
 		/// </summary>
@@ -487,44 +408,6 @@ namespace galvaren.Services
 
 			return retVal;
 		}
-
-		/// <summary>
-		/// Inserts a Links object persistently in the datasource using the <see cref="galvaren.Entities.Links" /> class.		
-		/// <remarks>Use the SqlLinksProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection">TList<Links> instance</param>
-		[DataObjectMethod(DataObjectMethodType.Insert)]
-		public virtual TList<Links> Insert(TList<Links> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Insert");		
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<Links>(entityCollection));
-			
-			TransactionManager transactionManager = null;
-			
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-							
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.LinksProvider.Insert(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
-		}
 		#endregion "Insert Methods"
 
 		#region Update Methods
@@ -645,45 +528,6 @@ namespace galvaren.Services
 			return entity;
 		}
 
-		/// <summary>
-		/// Save a list of Links objects persistently in the datasource using the <see cref="galvaren.Entities.Links" /> class.
-		/// If one message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
-		/// <remarks>Use the SqlLinksProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection"></param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual TList<Links> Save(TList<Links> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Save");
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<Links>(entityCollection));
-
-			TransactionManager transactionManager = null;
-				
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.LinksProvider.Save(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
-		}
-
 		#endregion
 
 		#region Delete Methods
@@ -728,53 +572,6 @@ namespace galvaren.Services
 		}
 
 		/// <summary>
-		/// <para>Deletes a TList::<Links/> collection object from the datasource.</para>
-		/// </summary>
-		/// <param name="entityCollection"></param>
-		/// <returns>Returns the collection that was deleted.</returns>
-		[DataObjectMethod(DataObjectMethodType.Delete)]
-		public virtual TList<Links> Delete(TList<Links> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Delete");
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<Links>(entityCollection));
-		
-			TransactionManager transactionManager = null;
-			
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.LinksProvider.Delete(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
-		}
-		
-
-		/// <summary>
-		/// 	Deletes a <see cref="Links"/> object from the datasource.
-		/// </summary>
-		public bool Delete(LinksKey key)
-		{
-			return Delete(key.LinkId);
-		}
-
-		/// <summary>
 		/// 	Deletes a <see cref="Links"/> object from the datasource.
 		/// </summary>
 		/// <param name="linkId"></param>
@@ -814,101 +611,6 @@ namespace galvaren.Services
 
 			
 		#region DeepLoad
-		/// <summary>
-		/// <summary>
-		///	Deep Loads the <see cref="Links"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="Links"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(Links entity)
-		{
-			this.DeepLoad(entity, false, DeepLoadType.IncludeChildren);
-		}
-		
-		/// <summary>
-		///	Deep Loads the <see cref="Links"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="Links"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(Links entity, bool deep)
-		{
-			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
-		}
-
-		/// <summary>
-		///	Deep Loads the <see cref="Links"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="Links"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
-		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(Links entity, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
-		{
-			// Security Context
-			SecurityContext.IsAuthorized("DeepLoad");
-			
-			TransactionManager transactionManager = null;
-						
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.LinksProvider.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
-			}
-			catch(Exception ex)
-			{			
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-		}
-	
-		/// <summary>
-		///	Deep Loads a collection of <see cref="Links"/> objects.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="TList{Links}"/> object to load.</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(TList<Links> entityCollection)
-		{
-			this.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren);
-		}
-		
-		/// <summary>
-		///	Deep Loads a collection of <see cref="Links"/> objects.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="TList{Links}"/> object to load.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(TList<Links> entityCollection, bool deep)
-		{
-			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren);
-		}
-
 		/// <summary>
 		///	Deep Loads the <see cref="Links"/> object.
 		///	This method will load all it's child properties. It basically
@@ -1004,18 +706,6 @@ namespace galvaren.Services
 			}
 			
 			return retVal;
-		}
-		
-		/// <summary>
-		///	Deep Save the <see cref="Links"/> object.
-		///	This method will Save all it's child properties. It basically
-		/// traverse the graph and saves the entire hierarchy.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="Links"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual bool DeepSave(TList<Links> entityCollection)
-		{
-			return DeepSave(entityCollection, DeepSaveType.IncludeChildren);
 		}
 		
 		/// <summary>

@@ -101,51 +101,6 @@ namespace galvaren.Services
 			return entity;
 		}
 
-				/// <summary>
-		///	Gets PollCategory objects from the datasource by PollCategoryTitle.
-		/// </summary>
-		/// <param name="pollCategoryTitle"></param>
-		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollCategory> GetByPollCategoryTitle(System.String pollCategoryTitle)
-		{
-			int count = -1;
-			return GetByPollCategoryTitle(pollCategoryTitle, 0, defaultMaxRecords, out count);			
-		}
-		
-		/// <summary>
-		///	Gets PollCategory objects from the datasource by PollCategoryTitle.
-		/// </summary>
-		/// <param name="pollCategoryTitle"></param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns a list of <see cref="PollCategory"/>.</returns>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual TList<PollCategory> GetByPollCategoryTitle(System.String pollCategoryTitle, int start, int pageLength, out int totalCount)
-		{
-			SecurityContext.IsAuthorized("GetByPollCategoryTitle");
-
-			totalCount = -1;
-			TList<PollCategory> entity = null;
-			TransactionManager transactionManager = null;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.PollCategoryProvider.GetByPollCategoryTitle(transactionManager, pollCategoryTitle, start, pageLength, out totalCount);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-				
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			return entity;
-		}
-
 		#endregion "Get By Index Functions"
 
 	
@@ -197,28 +152,6 @@ namespace galvaren.Services
 		/// <summary>
 		///	Gets a page of <see cref="PollCategory"/> objects from the datasource.
 		/// </summary>
-		/// <param name="totalCount"></param>
-		/// <returns>Returns an instance of <see cref="TList{PollCategory}"/> class.</returns>		
-		public virtual TList<PollCategory> GetPaged(out int totalCount)
-		{
-			return GetPaged(null, null, 0, defaultMaxRecords, out totalCount);
-		}
-		
-		/// <summary>
-		///	Gets a page of <see cref="PollCategory"/> objects from the datasource.
-		/// </summary>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns an instance of <see cref="PollCategory"/> class.</returns>		
-		public virtual TList<PollCategory> GetPaged(int start, int pageLength, out int totalCount)
-		{
-			return GetPaged(null, null, start, pageLength, out totalCount);
-		}
-				
-		/// <summary>
-		///	Gets a page of <see cref="PollCategory"/> objects from the datasource.
-		/// </summary>
 		/// <param name="whereClause">The SQL WHERE clause.</param>
 		/// <param name="orderBy">The SQL ORDER BY clause.</param>
 		/// <param name="start">Row number at which to start reading.</param>
@@ -251,19 +184,6 @@ namespace galvaren.Services
 		}
 
 		
-		/// <summary>
-		///	Find rows using a SQL Where clause (filter) in the datasource.
-		/// </summary>
-		/// <param name="whereClause">The SQL WHERE clause.</param>
-		/// <returns>Returns a typed collection of <see cref="PollCategory"/> instances.</returns>
-		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
-		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
-		public virtual TList<PollCategory> Find(string whereClause)
-		{
-			int count = -1;
-			return Find(whereClause, 0, defaultMaxRecords, out count);
-		}
-
 		/// <summary>
 		///	Find rows using a SQL Where clause (filter) in the datasource.
 		/// </summary>
@@ -401,44 +321,6 @@ namespace galvaren.Services
 
 			return retVal;
 		}
-
-		/// <summary>
-		/// Inserts a PollCategory object persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.		
-		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection">TList<PollCategory> instance</param>
-		[DataObjectMethod(DataObjectMethodType.Insert)]
-		public virtual TList<PollCategory> Insert(TList<PollCategory> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Insert");		
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
-			
-			TransactionManager transactionManager = null;
-			
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-							
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollCategoryProvider.Insert(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
-		}
 		#endregion "Insert Methods"
 
 		#region Update Methods
@@ -478,43 +360,6 @@ namespace galvaren.Services
 			}
 
 			return retVal;
-		}
-
-		/// <summary>
-		/// Updates a list of PollCategory objects persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.
-		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection">A collection of PollCategory objects to be updated.</param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual TList<PollCategory> Update(TList<PollCategory> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Update");		
-
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
-				
-			TransactionManager transactionManager = null;
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollCategoryProvider.Update(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
 		}
 		#endregion "Update Methods"
 
@@ -557,45 +402,6 @@ namespace galvaren.Services
 			}
 
 			return entity;
-		}
-
-		/// <summary>
-		/// Save a list of PollCategory objects persistently in the datasource using the <see cref="galvaren.Entities.PollCategory" /> class.
-		/// If one message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
-		/// <remarks>Use the SqlPollCategoryProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection"></param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual TList<PollCategory> Save(TList<PollCategory> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Save");
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
-
-			TransactionManager transactionManager = null;
-				
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollCategoryProvider.Save(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
 		}
 
 		#endregion
@@ -642,53 +448,6 @@ namespace galvaren.Services
 		}
 
 		/// <summary>
-		/// <para>Deletes a TList::<PollCategory/> collection object from the datasource.</para>
-		/// </summary>
-		/// <param name="entityCollection"></param>
-		/// <returns>Returns the collection that was deleted.</returns>
-		[DataObjectMethod(DataObjectMethodType.Delete)]
-		public virtual TList<PollCategory> Delete(TList<PollCategory> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Delete");
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<PollCategory>(entityCollection));
-		
-			TransactionManager transactionManager = null;
-			
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollCategoryProvider.Delete(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
-		}
-		
-
-		/// <summary>
-		/// 	Deletes a <see cref="PollCategory"/> object from the datasource.
-		/// </summary>
-		public bool Delete(PollCategoryKey key)
-		{
-			return Delete(key.PollCategoryId);
-		}
-
-		/// <summary>
 		/// 	Deletes a <see cref="PollCategory"/> object from the datasource.
 		/// </summary>
 		/// <param name="pollCategoryId"></param>
@@ -728,101 +487,6 @@ namespace galvaren.Services
 
 			
 		#region DeepLoad
-		/// <summary>
-		/// <summary>
-		///	Deep Loads the <see cref="PollCategory"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="PollCategory"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(PollCategory entity)
-		{
-			this.DeepLoad(entity, false, DeepLoadType.IncludeChildren);
-		}
-		
-		/// <summary>
-		///	Deep Loads the <see cref="PollCategory"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="PollCategory"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(PollCategory entity, bool deep)
-		{
-			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
-		}
-
-		/// <summary>
-		///	Deep Loads the <see cref="PollCategory"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="PollCategory"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
-		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(PollCategory entity, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
-		{
-			// Security Context
-			SecurityContext.IsAuthorized("DeepLoad");
-			
-			TransactionManager transactionManager = null;
-						
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollCategoryProvider.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
-			}
-			catch(Exception ex)
-			{			
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-		}
-	
-		/// <summary>
-		///	Deep Loads a collection of <see cref="PollCategory"/> objects.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="TList{PollCategory}"/> object to load.</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(TList<PollCategory> entityCollection)
-		{
-			this.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren);
-		}
-		
-		/// <summary>
-		///	Deep Loads a collection of <see cref="PollCategory"/> objects.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="TList{PollCategory}"/> object to load.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(TList<PollCategory> entityCollection, bool deep)
-		{
-			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren);
-		}
-
 		/// <summary>
 		///	Deep Loads the <see cref="PollCategory"/> object.
 		///	This method will load all it's child properties. It basically
@@ -918,18 +582,6 @@ namespace galvaren.Services
 			}
 			
 			return retVal;
-		}
-		
-		/// <summary>
-		///	Deep Save the <see cref="PollCategory"/> object.
-		///	This method will Save all it's child properties. It basically
-		/// traverse the graph and saves the entire hierarchy.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="PollCategory"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual bool DeepSave(TList<PollCategory> entityCollection)
-		{
-			return DeepSave(entityCollection, DeepSaveType.IncludeChildren);
 		}
 		
 		/// <summary>

@@ -196,28 +196,6 @@ namespace galvaren.Services
 		/// <summary>
 		///	Gets a page of <see cref="PollTitles"/> objects from the datasource.
 		/// </summary>
-		/// <param name="totalCount"></param>
-		/// <returns>Returns an instance of <see cref="TList{PollTitles}"/> class.</returns>		
-		public virtual TList<PollTitles> GetPaged(out int totalCount)
-		{
-			return GetPaged(null, null, 0, defaultMaxRecords, out totalCount);
-		}
-		
-		/// <summary>
-		///	Gets a page of <see cref="PollTitles"/> objects from the datasource.
-		/// </summary>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="totalCount">Total number of rows</param>
-		/// <returns>Returns an instance of <see cref="PollTitles"/> class.</returns>		
-		public virtual TList<PollTitles> GetPaged(int start, int pageLength, out int totalCount)
-		{
-			return GetPaged(null, null, start, pageLength, out totalCount);
-		}
-				
-		/// <summary>
-		///	Gets a page of <see cref="PollTitles"/> objects from the datasource.
-		/// </summary>
 		/// <param name="whereClause">The SQL WHERE clause.</param>
 		/// <param name="orderBy">The SQL ORDER BY clause.</param>
 		/// <param name="start">Row number at which to start reading.</param>
@@ -254,19 +232,6 @@ namespace galvaren.Services
 		///	Find rows using a SQL Where clause (filter) in the datasource.
 		/// </summary>
 		/// <param name="whereClause">The SQL WHERE clause.</param>
-		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
-		/// <remarks>A maximum of defaultMaxRecords records will be returned. To provide paging capabilities use the overload that 
-		/// accepts <b>pageLength</b> and <b>index</b> parameters.</remarks>
-		public virtual TList<PollTitles> Find(string whereClause)
-		{
-			int count = -1;
-			return Find(whereClause, 0, defaultMaxRecords, out count);
-		}
-
-		/// <summary>
-		///	Find rows using a SQL Where clause (filter) in the datasource.
-		/// </summary>
-		/// <param name="whereClause">The SQL WHERE clause.</param>
 		/// <param name="start">Row number at which to start reading.</param>
 		/// <param name="pageLength">Number of rows to return.</param>
 		/// <param name="totalCount">Total number of rows</param>
@@ -298,69 +263,6 @@ namespace galvaren.Services
 		
 		#endregion "Base Method"
 	
-		#region Find By Method
-		
-		/// <summary>
-		///	Find rows using dynamic parameters in the datasource.
-		/// </summary>
-		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
-		///</param>
-		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
-		public virtual TList<PollTitles> Find(IFilterParameterCollection parameters)
-		{
-			return Find(parameters, null);
-		} 
-
-		/// <summary>
-		///	Find rows using dynamic parameters in the datasource.
-		/// </summary>
-		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
-		///</param>
-		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
-		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
-		public virtual TList<PollTitles> Find(IFilterParameterCollection parameters, string orderBy)
-		{
-			int count = 0;
-			return Find(parameters, orderBy, 0, defaultMaxRecords, out count);
-		} 
-
-		/// <summary>
-		///	Find rows using dynamic parameters in the datasource.
-		/// </summary>
-		/// <param name="parameters"><see cref="IFilterParameterCollection"/> instance which contains a collection of <see cref="FilterParameter"/> to filter by.			
-		///</param>
-		/// <param name="orderBy">Specifies the sort criteria for the rows in the datasource. Format: "ColumnName [ASC|DESC]"</param>
-		/// <param name="start">Row number at which to start reading.</param>
-		/// <param name="pageLength">Number of rows to return.</param>
-		/// <param name="count">Total number of rows</param>
-		/// <returns>Returns a typed collection of <see cref="PollTitles"/> instances.</returns>
-		public virtual TList<PollTitles> Find(IFilterParameterCollection parameters, string orderBy, int start, int pageLength, out int count)
-		{
-			SecurityContext.IsAuthorized("Find");		
-
-			TransactionManager transactionManager = null;
-			TList<PollTitles> list = null;
-			count = -1;
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				list = dataProvider.PollTitlesProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count);
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-			
-			return list;
-		}
-		
-		#endregion "Find By Method"
-		
 		#region Insert Methods
 
 		/// <summary>
@@ -399,44 +301,6 @@ namespace galvaren.Services
 			}
 
 			return retVal;
-		}
-
-		/// <summary>
-		/// Inserts a PollTitles object persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.		
-		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection">TList<PollTitles> instance</param>
-		[DataObjectMethod(DataObjectMethodType.Insert)]
-		public virtual TList<PollTitles> Insert(TList<PollTitles> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Insert");		
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
-			
-			TransactionManager transactionManager = null;
-			
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-							
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollTitlesProvider.Insert(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
 		}
 		#endregion "Insert Methods"
 
@@ -477,43 +341,6 @@ namespace galvaren.Services
 			}
 
 			return retVal;
-		}
-
-		/// <summary>
-		/// Updates a list of PollTitles objects persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.
-		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection">A collection of PollTitles objects to be updated.</param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual TList<PollTitles> Update(TList<PollTitles> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Update");		
-
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
-				
-			TransactionManager transactionManager = null;
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollTitlesProvider.Update(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
 		}
 		#endregion "Update Methods"
 
@@ -556,45 +383,6 @@ namespace galvaren.Services
 			}
 
 			return entity;
-		}
-
-		/// <summary>
-		/// Save a list of PollTitles objects persistently in the datasource using the <see cref="galvaren.Entities.PollTitles" /> class.
-		/// If one message does not exist in the datasource, a new mesage is created and the property <see cref="AbstractEntity.IsNew"/>.
-		/// <remarks>Use the SqlPollTitlesProvider class to directly interact with the datastore without going though NetTiers</remarks>
-		/// </summary>
-		/// <param name="entityCollection"></param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual TList<PollTitles> Save(TList<PollTitles> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Save");
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
-
-			TransactionManager transactionManager = null;
-				
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollTitlesProvider.Save(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
 		}
 
 		#endregion
@@ -641,53 +429,6 @@ namespace galvaren.Services
 		}
 
 		/// <summary>
-		/// <para>Deletes a TList::<PollTitles/> collection object from the datasource.</para>
-		/// </summary>
-		/// <param name="entityCollection"></param>
-		/// <returns>Returns the collection that was deleted.</returns>
-		[DataObjectMethod(DataObjectMethodType.Delete)]
-		public virtual TList<PollTitles> Delete(TList<PollTitles> entityCollection)
-		{
-			SecurityContext.IsAuthorized("Delete");
-			
-			if (!entityCollection.IsValid)
-				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList<PollTitles>(entityCollection));
-		
-			TransactionManager transactionManager = null;
-			
-			try
-			{				
-				bool hasTransaction = ConnectionScope.Current.HasTransaction;
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction();
-				
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollTitlesProvider.Delete(transactionManager, entityCollection);
-				
-				if(!hasTransaction && transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Commit();					
-			}
-			catch (Exception ex)
-			{
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-
-			return entityCollection;
-		}
-		
-
-		/// <summary>
-		/// 	Deletes a <see cref="PollTitles"/> object from the datasource.
-		/// </summary>
-		public bool Delete(PollTitlesKey key)
-		{
-			return Delete(key.PollTitleId);
-		}
-
-		/// <summary>
 		/// 	Deletes a <see cref="PollTitles"/> object from the datasource.
 		/// </summary>
 		/// <param name="pollTitleId"></param>
@@ -727,101 +468,6 @@ namespace galvaren.Services
 
 			
 		#region DeepLoad
-		/// <summary>
-		/// <summary>
-		///	Deep Loads the <see cref="PollTitles"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="PollTitles"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(PollTitles entity)
-		{
-			this.DeepLoad(entity, false, DeepLoadType.IncludeChildren);
-		}
-		
-		/// <summary>
-		///	Deep Loads the <see cref="PollTitles"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="PollTitles"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(PollTitles entity, bool deep)
-		{
-			this.DeepLoad(entity, deep, DeepLoadType.IncludeChildren);
-		}
-
-		/// <summary>
-		///	Deep Loads the <see cref="PollTitles"/> object.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entity"><see cref="PollTitles"/> object to load. You need to explicity instance the entity before passing it to this method.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		/// <param name="deepLoadType">DeepLoad Property Inclusion type</param>
-		/// <param name="childTypes">Type of members to include in the DeepLoad</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(PollTitles entity, bool deep, DeepLoadType deepLoadType, params System.Type[] childTypes)
-		{
-			// Security Context
-			SecurityContext.IsAuthorized("DeepLoad");
-			
-			TransactionManager transactionManager = null;
-						
-			try
-			{
-				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
-
-				NetTiersProvider dataProvider = ConnectionScope.Current.DataProvider;
-				dataProvider.PollTitlesProvider.DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
-			}
-			catch(Exception ex)
-			{			
-				if (transactionManager != null && transactionManager.IsOpen)
-					transactionManager.Rollback();
-					
-				if (DomainUtil.HandleException(ex, layerExceptionPolicy))
-					throw;
-			}
-		}
-	
-		/// <summary>
-		///	Deep Loads a collection of <see cref="PollTitles"/> objects.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="TList{PollTitles}"/> object to load.</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(TList<PollTitles> entityCollection)
-		{
-			this.DeepLoad(entityCollection, false, DeepLoadType.IncludeChildren);
-		}
-		
-		/// <summary>
-		///	Deep Loads a collection of <see cref="PollTitles"/> objects.
-		///	This method will load all it's child properties. It basically
-		/// traverse the graph and loads the entire hierarchy. Use this
-		/// method wisely to load the object as a whole so that all properties
-		/// get filled with the desired entity from the datasource.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="TList{PollTitles}"/> object to load.</param>
-		/// <param name="deep">Loads the complete object graph hierarchy</param>
-		[DataObjectMethod(DataObjectMethodType.Select)]
-		public virtual void DeepLoad(TList<PollTitles> entityCollection, bool deep)
-		{
-			this.DeepLoad(entityCollection, deep, DeepLoadType.IncludeChildren);
-		}
-
 		/// <summary>
 		///	Deep Loads the <see cref="PollTitles"/> object.
 		///	This method will load all it's child properties. It basically
@@ -917,18 +563,6 @@ namespace galvaren.Services
 			}
 			
 			return retVal;
-		}
-		
-		/// <summary>
-		///	Deep Save the <see cref="PollTitles"/> object.
-		///	This method will Save all it's child properties. It basically
-		/// traverse the graph and saves the entire hierarchy.
-		/// </summary>
-		/// <param name="entityCollection"><see cref="PollTitles"/> object to Save. You need to explicity instance the entity before passing it to this method.</param>
-		[DataObjectMethod(DataObjectMethodType.Update)]
-		public virtual bool DeepSave(TList<PollTitles> entityCollection)
-		{
-			return DeepSave(entityCollection, DeepSaveType.IncludeChildren);
 		}
 		
 		/// <summary>

@@ -75,16 +75,6 @@ namespace galvaren.Services
 		}
 
 		/// <summary>
-		/// Gets all list of items
-		/// </summary>
-		/// <returns>VList of VEducation</returns>	
-		public virtual VList<VEducation> GetAll()
-		{
-			int count = -1;
-			return GetAll(0, defaultMaxRecords, out count);
-		}
-
-		/// <summary>
 		/// Gets a list of all items.
 		/// </summary>
 		/// <param name="start">Row number at which to start reading </param>
@@ -110,28 +100,6 @@ namespace galvaren.Services
 			}
 			
 			return list;
-		}
-
-		/// <summary>
-		/// Gets a page of data from the database.
-		/// </summary>
-		/// <param name="totalCount">out. Total number of records in the datasource</param>
-		/// <returns>The page</returns>
-		public virtual VList<VEducation> GetPaged(out int totalCount)
-		{
-			return GetPaged(null, null, 0, defaultMaxRecords, out totalCount);
-		}
-
-		/// <summary>
-		/// Gets a page of data from the database.
-		/// </summary>
-		/// <param name="start">Row number at which to start reading</param>
-		/// <param name="pageLength">Number of rows in a page</param>
-		/// <param name="totalCount">out. Total number of records in the datasource</param>
-		/// <returns>The page</returns>
-		public virtual VList<VEducation> GetPaged(int start, int pageLength, out int totalCount)
-		{
-			return GetPaged(null, null, start, pageLength, out totalCount);
 		}
 		#region GetPaged
 		/// <summary>

@@ -154,7 +154,7 @@ namespace galvaren.Tests
 
 			browser.Post(new Dictionary<string, string> { { "syshow", "RadioButton1" } }, eventTarget: "RadioButton1");
 			Assert.DoesNotContain(name + "丙", browser.Html);
-			Assert.False(new LinksService().GetByLinkTitle(name + "丙")[0].LinkIsActive.Value);
+			Assert.False(new LinksService().GetAll().Find("LinkTitle", name + "丙").LinkIsActive.Value);
 			browser.Post(new Dictionary<string, string> { { "syshow", "RadioButton2" } }, eventTarget: "RadioButton2");
 			Assert.Contains(name + "丙", browser.Html);
 		}
@@ -173,8 +173,8 @@ namespace galvaren.Tests
 			Assert.Contains("提交成功", browser.Html);
 
 			LinksService links = new LinksService();
-			Assert.Empty(links.GetByLinkTitle(title));
-			Assert.True(links.GetByLinkTitle(title + "新")[0].LinkIsActive.Value);
+			Assert.Null(links.GetAll().Find("LinkTitle", title));
+			Assert.True(links.GetAll().Find("LinkTitle", title + "新").LinkIsActive.Value);
 			browser.Post(new Dictionary<string, string> { { "syshow", "RadioButton2" } }, eventTarget: "RadioButton2");
 		}
 

@@ -123,7 +123,7 @@ namespace galvaren.Tests
 			browser.Post(new Dictionary<string, string> { { "txPollCategoryTitle", first + "改" } }, "ButtonUpdate");
 			Assert.Contains("2030-02-03", Row(browser.Html, "GridView1", first + "改"));
 
-			PollCategory poll = new PollCategoryService().GetByPollCategoryTitle(second)[0];
+			PollCategory poll = new PollCategoryService().GetAll().Find("PollCategoryTitle", second);
 			PollTitles question = NewQuestion(poll, "问题");
 			NewAnswer(question, "答案", 0);
 			browser.Post(None, eventTarget: "GridView1", eventArgument: "Delete$" + browser.RowOf("GridView1", second));

@@ -3,6 +3,7 @@ using System.Data;
 using galvaren.Data;
 using galvaren.Data.Bases;
 using galvaren.Entities;
+using galvaren.Services;
 using Xunit;
 
 namespace galvaren.Tests
@@ -86,12 +87,12 @@ namespace galvaren.Tests
 
 			VEducationParameterBuilder filter = new VEducationParameterBuilder();
 			filter.Append(VEducationColumn.UserResumeId, resume.UserResumeId.ToString());
-			int count;
-			VEducation row = Assert.Single(DataRepository.VEducationProvider.Find(null, filter.GetParameters(), null, 0, int.MaxValue, out count));
+			VEducation row = Assert.Single(new VEducationService().Find(filter.GetParameters()));
 			Assert.Equal("某大学", row.SchoolName);
 
 			loaded.WorkExperienceCollection.RemoveEntity(loaded.WorkExperienceCollection[0]);
 			DataRepository.UserResumeProvider.DeepSave(null, loaded, DeepSaveType.IncludeChildren);
+			int count;
 			Assert.Empty(DataRepository.WorkExperienceProvider.GetByUserResumeId(null, resume.UserResumeId, 0, int.MaxValue, out count));
 		}
 

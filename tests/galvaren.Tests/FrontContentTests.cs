@@ -376,7 +376,8 @@ namespace galvaren.Tests
 		{
 			ImageCategory category = ImageCategoryOf("logo");
 			ImagesService images = new ImagesService();
-			images.Delete(images.GetByIcategoryId(category.IcategoryId));
+			foreach (Images old in images.GetByIcategoryId(category.IcategoryId))
+				images.Delete(old);
 			Images logo = AddImage(category, "标志");
 			SiteClient browser = new SiteClient();
 			browser.Get("newscontent.aspx");
