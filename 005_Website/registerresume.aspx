@@ -35,8 +35,8 @@
                     <asp:ListItem Value="0">未婚</asp:ListItem>
                     <asp:ListItem Value="1">已婚</asp:ListItem>
                 </asp:DropDownList></td></tr>
-                <tr><td>籍贯：</td><td><asp:TextBox ID="tbxNativePlace" runat="server" MaxLength="20" /></td></tr>
-                <tr><td>户口所在地：</td><td><asp:TextBox ID="tbxRegisterPlace" runat="server" MaxLength="50" /></td></tr>
+                <tr><td>户口所在地：</td><td><asp:TextBox ID="tbxNativePlace" runat="server" MaxLength="20" /></td></tr>
+                <tr><td>籍贯：</td><td><asp:TextBox ID="tbxRegisterPlace" runat="server" MaxLength="50" /></td></tr>
                 <tr><td>通信地址：</td><td><asp:TextBox ID="tbxAddress" runat="server" MaxLength="200" /></td></tr>
                 <tr><td>邮政编码：</td><td><asp:TextBox ID="tbxZipCode" runat="server" MaxLength="10" /></td></tr>
                 <tr><td>证件类型：</td><td><asp:DropDownList ID="ddlIDType" runat="server">

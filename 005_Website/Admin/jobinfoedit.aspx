@@ -50,7 +50,7 @@
                     <asp:ListItem>天津</asp:ListItem>
                     <asp:ListItem>广州</asp:ListItem>
                     <asp:ListItem>深圳</asp:ListItem>
-                    <asp:ListItem>其它</asp:ListItem>
+                    <asp:ListItem>其他</asp:ListItem>
                 </asp:DropDownList></td>
                 <td>招聘人数：</td><td><asp:TextBox ID="tbxJobPersonCount" runat="server" /></td></tr>
             <tr><td>工作经验：</td><td><asp:TextBox ID="tbxJobExperience" runat="server" /></td>

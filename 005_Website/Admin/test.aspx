@@ -30,7 +30,7 @@
                 <ItemTemplate>
                     <table>
                         <tr><td>姓名：</td><td><%# Eval("RealName") %></td>
-                            <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "男" : "女") %></td></tr>
+                            <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "女" : "男") %></td></tr>
                         <tr><td>出生日期：</td><td><%# Eval("BirthDate", "{0:yyyy-MM-dd}") %></td>
                             <td>户口所在地：</td><td><%# Eval("NativePlace") %></td></tr>
                         <tr><td>学历：</td><td><%# Eval("EducatioinDegred") %></td>

@@ -30,7 +30,7 @@
                         <ItemTemplate>
                             <table>
                                 <tr><td>姓名：</td><td><%# Eval("RealName") %></td>
-                                    <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "男" : "女") %></td></tr>
+                                    <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "女" : "男") %></td></tr>
                                 <tr><td>出生日期：</td><td><%# Eval("BirthDate", "{0:yyyy-MM-dd}") %></td>
                                     <td>身高：</td><td><%# Eval("PersonHeight") %></td></tr>
                                 <tr><td>婚否：</td><td><%# Eval("IsMarry") == null ? "" : ((bool)Eval("IsMarry") ? "已婚" : "未婚") %></td>

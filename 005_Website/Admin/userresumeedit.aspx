@@ -22,8 +22,8 @@
                     <asp:TextBox ID="tbxSearch" runat="server" />
                     <asp:DropDownList ID="ddlGender" runat="server">
                         <asp:ListItem>性别</asp:ListItem>
-                        <asp:ListItem Value="1">男</asp:ListItem>
-                        <asp:ListItem Value="0">女</asp:ListItem>
+                        <asp:ListItem Value="0">男</asp:ListItem>
+                        <asp:ListItem Value="1">女</asp:ListItem>
                     </asp:DropDownList>
                     <asp:DropDownList ID="ddlAge" runat="server">
                         <asp:ListItem>年龄</asp:ListItem>
@@ -75,7 +75,7 @@
                         </asp:TemplateField>
                         <asp:BoundField DataField="RealName" HeaderText="姓名" />
                         <asp:TemplateField HeaderText="性别">
-                            <ItemTemplate><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "男" : "女") %></ItemTemplate>
+                            <ItemTemplate><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "女" : "男") %></ItemTemplate>
                         </asp:TemplateField>
                         <asp:BoundField DataField="BirthDate" HeaderText="出生日期" DataFormatString="{0:yyyy-MM-dd}" />
                         <asp:BoundField DataField="EducatioinDegred" HeaderText="学历" />
@@ -99,7 +99,7 @@
                         <ItemTemplate>
                             <table>
                                 <tr><td>姓名：</td><td><%# Eval("RealName") %></td>
-                                    <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "男" : "女") %></td></tr>
+                                    <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "女" : "男") %></td></tr>
                                 <tr><td>出生日期：</td><td><%# Eval("BirthDate", "{0:yyyy-MM-dd}") %></td>
                                     <td>身高：</td><td><%# Eval("PersonHeight") %></td></tr>
                                 <tr><td>婚否：</td><td><%# Eval("IsMarry") == null ? "" : ((bool)Eval("IsMarry") ? "已婚" : "未婚") %></td>
@@ -146,7 +146,7 @@
                                     <asp:Label ID="lbid" runat="server" Text='<%# Eval("UserResumeId") %>' Visible="False" />
                                     <table>
                                         <tr><td>姓名：</td><td><%# Eval("RealName") %></td>
-                                            <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "男" : "女") %></td></tr>
+                                            <td>性别：</td><td><%# Eval("Gender") == null ? "" : ((bool)Eval("Gender") ? "女" : "男") %></td></tr>
                                         <tr><td>出生日期：</td><td><%# Eval("BirthDate", "{0:yyyy-MM-dd}") %></td>
                                             <td>应聘职位：</td><td><%# Eval("JobName") %></td></tr>
                                         <tr><td>学历：</td><td><%# Eval("EducatioinDegred") %></td>

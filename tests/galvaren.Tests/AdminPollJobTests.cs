@@ -205,7 +205,7 @@ namespace galvaren.Tests
 
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/jobinfoedit.aspx");
-			browser.Post(new Dictionary<string, string> { { "tbxJobName", "工程师" }, { "tbxJobCode", first }, { "ddlJobProject", project.LinkId.ToString() },
+			browser.Post(new Dictionary<string, string> { { "tbxJobName", "工程师" }, { "tbxJobCode", first }, { "ddlJobProject", project.LinkId.ToString() }, { "ddlJobCity", "其他" },
 				{ "tbxJobStartTime", "2020-05-01" }, { "tbxJobEndTime", "2020-06-01" }, { "tbxJobPersonCount", "3" } }, "btnAdd");
 			browser.Post(new Dictionary<string, string> { { "tbxJobName", "会计" }, { "tbxJobCode", second }, { "tbxJobStartTime", "2020-05-02" } }, "btnAdd");
 			Assert.Contains("添加成功", browser.Html);
@@ -213,7 +213,7 @@ namespace galvaren.Tests
 			Assert.Contains(second, browser.Html);
 
 			browser.Post(None, eventTarget: "GridView1", eventArgument: "Select$" + browser.RowOf("GridView1", first));
-			browser.Post(new Dictionary<string, string> { { "tbxJobName", "高级工程师" } }, "btnUpdate");
+			browser.Post(new Dictionary<string, string> { { "tbxJobName", "高级工程师" + first } }, "btnUpdate");
 			Assert.Contains("高级工程师", Row(browser.Html, "GridView1", first));
 
 			browser.Post(None, eventTarget: LinkIn(browser.Html, "GridView1", first, "停用"));
@@ -224,6 +224,10 @@ namespace galvaren.Tests
 			browser.Post(None, "btnStart");
 			Assert.Contains("启用成功", browser.Html);
 			Assert.Equal("start", new JobInfoService().GetByJobCode(first)[0].JobProjectKey);
+			SiteClient visitor = new SiteClient();
+			visitor.Get("jobcrop.aspx");
+			visitor.Post(new Dictionary<string, string> { { "tbxJobName", first }, { "ddlJobCity", "其他" } }, "btnSearch");
+			Assert.Contains("jobmain.aspx?id=" + new JobInfoService().GetByJobCode(first)[0].JobId, visitor.Html);
 
 			browser.Post(None, eventTarget: LinkIn(browser.Html, "GridView1", second, "重新发布"));
 			Assert.Contains(DateTime.Today.ToString("yyyy-MM-dd"), Row(browser.Html, "GridView1", second));

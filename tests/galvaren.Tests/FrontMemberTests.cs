@@ -315,7 +315,7 @@ namespace galvaren.Tests
 				browser.Post(new Dictionary<string, string>(), eventTarget: "lkbtnAddNewEducation");
 				browser.Post(new Dictionary<string, string> { { "tbxSchoolName", school }, { "tbxEduStartYear", "2001" }, { "tbxEduStartMonth", "9" }, { "tbxEduEndYear", "2005" }, { "tbxEduEndMonth", "7" }, { "ddlEduMajorCategory", major.MajorCategoryId.ToString() } }, "btnSaveEducation");
 			}
-			browser.Post(new Dictionary<string, string> { { "tbxRealName", "张" + tag }, { "ddlGender", "1" }, { "ddlHaveFriends", "1" }, { "ddlMajorCategory", major.MajorCategoryId.ToString() }, { "tbxBirthDate", "1985-06-18" } }, "btnSave");
+			browser.Post(new Dictionary<string, string> { { "tbxRealName", "张" + tag }, { "ddlGender", "1" }, { "tbxRegisterPlace", "籍贯" + tag }, { "ddlHaveFriends", "1" }, { "ddlMajorCategory", major.MajorCategoryId.ToString() }, { "tbxBirthDate", "1985-06-18" } }, "btnSave");
 			Assert.Contains("简历保存成功", browser.Html);
 
 			browser.Get("registerresume.aspx");
@@ -343,6 +343,11 @@ namespace galvaren.Tests
 			Assert.Equal("photo" + tag, new SiteClient().Get("userresume/" + photo));
 			for (int i = 1; i <= 3; i++)
 				Assert.Equal("file" + i + tag, new SiteClient().Get("userresume/" + files[i - 1]));
+			SiteClient admin = SiteClient.Admin();
+			admin.Get("Admin/useredit.aspx");
+			admin.Post(new Dictionary<string, string>(), eventTarget: "GridView1", eventArgument: "Select$" + admin.RowOf("GridView1", member.UserName));
+			Assert.Contains("<td>性别：</td><td>女</td>", admin.Html);
+			Assert.Contains("<td>籍贯：</td><td>籍贯" + tag + "</td>", admin.Html);
 		}
 	}
 }
