@@ -1606,5 +1606,47 @@ CREATE USER IF NOT EXISTS 'galvaren'@'127.0.0.1' IDENTIFIED BY 'galvaren';
 GRANT ALL PRIVILEGES ON dbo.* TO 'galvaren'@'127.0.0.1';
 GRANT SELECT ON mysql.proc TO 'galvaren'@'127.0.0.1';
 
+SET NAMES utf8mb4;
+
 -- The administrator a new install signs in with (README): admin / admin888.
 INSERT INTO dbo.AdminUser (AdminUserID, AdminUserName, AdminUserPassword) VALUES ('5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'admin', 'admin888');
+
+-- The rights the menu (houtai_1.aspx) and zhaopinedit.aspx check by code, all granted to admin.
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000001', '新闻管理', '1');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000002', '内容管理', '2');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000003', '图片管理', '3');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000004', '广告与链接', '4');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000005', '招聘信息管理', '5');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000006', '应聘简历管理', '6');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000007', '留言管理', '7');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000008', '投票管理', '8');
+INSERT INTO dbo.Rights (RightsID, RightsName, RightsCode) VALUES ('a1c20000-0000-4000-8000-000000000009', '会员管理', '9');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000001', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000001');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000002', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000002');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000003', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000003');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000004', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000004');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000005', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000005');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000006', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000006');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000007', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000007');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000008', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000008');
+INSERT INTO dbo.AdminUserRights (AdminUserRightsID, AdminUserID, RightsID) VALUES ('a1c30000-0000-4000-8000-000000000009', '5f3c9a5e-7b1d-4c2e-9a40-1d6f0e2b8c11', 'a1c20000-0000-4000-8000-000000000009');
+
+-- The categories the menu opens and the front pages read, by key.
+INSERT INTO dbo.NewsCategory (NCategoryID, NCategoryTitle, NCategoryKey) VALUES ('a1c40000-0000-4000-8000-000000000001', '公司新闻', 'gsxw');
+INSERT INTO dbo.NewsCategory (NCategoryID, NCategoryTitle, NCategoryKey) VALUES ('a1c40000-0000-4000-8000-000000000002', '项目新闻', 'xmxw');
+INSERT INTO dbo.NewsCategory (NCategoryID, NCategoryTitle, NCategoryKey) VALUES ('a1c40000-0000-4000-8000-000000000003', '活动新闻', 'hdxw');
+INSERT INTO dbo.NewsCategory (NCategoryID, NCategoryTitle, NCategoryKey) VALUES ('a1c40000-0000-4000-8000-000000000004', '媒体看智信', 'mtkzx');
+INSERT INTO dbo.NewsCategory (NCategoryID, NCategoryTitle, NCategoryKey) VALUES ('a1c40000-0000-4000-8000-000000000005', '智信文化', 'zxwh');
+INSERT INTO dbo.NewsCategory (NCategoryID, NCategoryTitle, NCategoryKey) VALUES ('a1c40000-0000-4000-8000-000000000006', '视频资讯', 'spzx');
+INSERT INTO dbo.NewsCategory (NCategoryID, NCategoryTitle, NCategoryKey) VALUES ('a1c40000-0000-4000-8000-000000000007', '最新动态', 'zxdt');
+INSERT INTO dbo.ContentCategory (CCategoryID, CCategoryTitle, CCategoryKey) VALUES ('a1c50000-0000-4000-8000-000000000001', '代表项目', 'dbxm');
+INSERT INTO dbo.ContentCategory (CCategoryID, CCategoryTitle, CCategoryKey) VALUES ('a1c50000-0000-4000-8000-000000000002', '在售项目', 'zsxm');
+INSERT INTO dbo.ContentCategory (CCategoryID, CCategoryTitle, CCategoryKey) VALUES ('a1c50000-0000-4000-8000-000000000003', '物业管理', 'wygl');
+INSERT INTO dbo.ContentCategory (CCategoryID, CCategoryTitle, CCategoryKey) VALUES ('a1c50000-0000-4000-8000-000000000004', '资产管理', 'zcgl');
+INSERT INTO dbo.ImageCategory (ICategoryID, ICategoryTitle, ICategoryKey) VALUES ('a1c60000-0000-4000-8000-000000000001', '首页图片', 'sy');
+INSERT INTO dbo.ImageCategory (ICategoryID, ICategoryTitle, ICategoryKey) VALUES ('a1c60000-0000-4000-8000-000000000002', '产业领域图片', 'cyly');
+INSERT INTO dbo.ImageCategory (ICategoryID, ICategoryTitle, ICategoryKey) VALUES ('a1c60000-0000-4000-8000-000000000003', '网站标志', 'logo');
+INSERT INTO dbo.AdCategory (AdCategoryID, AdCategoryTile, AdCategoryKey) VALUES ('a1c70000-0000-4000-8000-000000000001', '集团成员', 'zxcy');
+INSERT INTO dbo.AdCategory (AdCategoryID, AdCategoryTile, AdCategoryKey) VALUES ('a1c70000-0000-4000-8000-000000000002', '友情链接', 'yqlj');
+INSERT INTO dbo.AdCategory (AdCategoryID, AdCategoryTile, AdCategoryKey) VALUES ('a1c70000-0000-4000-8000-000000000003', '公司项目', 'gsxm');
+INSERT INTO dbo.AdCategory (AdCategoryID, AdCategoryTile, AdCategoryKey) VALUES ('a1c70000-0000-4000-8000-000000000004', '广告管理', 'gggl');

@@ -36,17 +36,11 @@ namespace galvaren.Tests
 		[Fact]
 		public void MenuShowsTheItemsOfTheGrantedRightsOnly()
 		{
-			RightsService rightsService = new RightsService();
-			TList<Rights> news = rightsService.GetByRightsCode("1");
-			if (news.Count == 0)
-			{
-				Rights right = new Rights();
-				right.RightsId = Guid.NewGuid();
-				right.RightsCode = "1";
-				right.RightsName = "新闻管理";
-				rightsService.Insert(right);
-				news = rightsService.GetByRightsCode("1");
-			}
+			SiteClient seeded = SiteClient.Admin();
+			seeded.Get("Admin/houtai_1.aspx");
+			foreach (string section in new[] { "li1", "li2", "li3", "li5", "li6", "li7", "li8", "li9", "li10" })
+				Assert.Contains("id=\"" + section + "\"", seeded.Html);
+
 			AdminUser admin = new AdminUser();
 			admin.AdminUserId = Guid.NewGuid();
 			admin.AdminUserName = TestData.Unique("m");
@@ -55,7 +49,7 @@ namespace galvaren.Tests
 			AdminUserRights grant = new AdminUserRights();
 			grant.AdminUserRightsId = Guid.NewGuid();
 			grant.AdminUserId = admin.AdminUserId;
-			grant.RightsId = news[0].RightsId;
+			grant.RightsId = new RightsService().GetByRightsCode("1")[0].RightsId;
 			new AdminUserRightsService().Insert(grant);
 
 			SiteClient browser = new SiteClient();
@@ -74,8 +68,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void ZhaopinPageShowsTheLinksOfRightsFiveAndSix()
 		{
-			Rights jobs = RightOfCode("5", "招聘信息");
-			RightOfCode("6", "应聘简历");
+			Rights jobs = new RightsService().GetByRightsCode("5")[0];
 			AdminUser admin = NewAdmin("pw");
 			AdminUserRights grant = new AdminUserRights();
 			grant.AdminUserRightsId = Guid.NewGuid();
@@ -128,8 +121,8 @@ namespace galvaren.Tests
 		public void AdminUsersAreAddedEditedGrantedRightsAndDeleted()
 		{
 			string stamp = TestData.Unique("");
-			Rights first = RightOfCode("a" + stamp, "甲" + stamp);
-			Rights second = RightOfCode("b" + stamp, "乙" + stamp);
+			Rights first = NewRight("a" + stamp, "甲" + stamp);
+			Rights second = NewRight("b" + stamp, "乙" + stamp);
 			string name = "u" + stamp;
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/user_edit.aspx");
@@ -175,17 +168,13 @@ namespace galvaren.Tests
 			Assert.NotEqual(-1, browser.RowOf("GridView1", selected.AdminUserName));
 		}
 
-		private static Rights RightOfCode(string code, string name)
+		private static Rights NewRight(string code, string name)
 		{
-			RightsService rightsService = new RightsService();
-			TList<Rights> rights = rightsService.GetByRightsCode(code);
-			if (rights.Count > 0)
-				return rights[0];
 			Rights right = new Rights();
 			right.RightsId = Guid.NewGuid();
 			right.RightsCode = code;
 			right.RightsName = name;
-			rightsService.Insert(right);
+			new RightsService().Insert(right);
 			return right;
 		}
 

@@ -47,15 +47,7 @@ namespace galvaren.Tests
 		[Fact]
 		public void LogoIsSavedOnceAndThenReplaced()
 		{
-			ImageCategoryService categories = new ImageCategoryService();
-			if (categories.GetByIcategoryKey("logo").Count == 0)
-			{
-				ImageCategory logo = new ImageCategory();
-				logo.IcategoryId = Guid.NewGuid();
-				logo.IcategoryKey = "logo";
-				categories.Insert(logo);
-			}
-			Guid logoId = categories.GetByIcategoryKey("logo")[0].IcategoryId;
+			Guid logoId = new ImageCategoryService().GetByIcategoryKey("logo")[0].IcategoryId;
 			ImagesService images = new ImagesService();
 			foreach (Images old in images.GetByIcategoryId(logoId))
 				images.Delete(old.ImageId);

@@ -186,19 +186,9 @@ namespace galvaren.Tests
 		[Fact]
 		public void JobsAreAddedEditedStoppedRestartedRedatedAndDeleted()
 		{
-			AdCategoryService categories = new AdCategoryService();
-			TList<AdCategory> projects = categories.GetByAdCategoryKey("gsxm");
-			if (projects.Count == 0)
-			{
-				AdCategory category = new AdCategory();
-				category.AdCategoryId = Guid.NewGuid();
-				category.AdCategoryKey = "gsxm";
-				categories.Insert(category);
-				projects = categories.GetByAdCategoryKey("gsxm");
-			}
 			Links project = new Links();
 			project.LinkId = Guid.NewGuid();
-			project.AdCategoryId = projects[0].AdCategoryId;
+			project.AdCategoryId = new AdCategoryService().GetByAdCategoryKey("gsxm")[0].AdCategoryId;
 			project.LinkTitle = TestData.Unique("项目");
 			new LinksService().Insert(project);
 			string first = TestData.Unique("J"), second = TestData.Unique("J");

@@ -55,14 +55,7 @@ namespace galvaren.Tests
 
 		private static AdCategory AdCategoryOf(string key)
 		{
-			AdCategory category = new AdCategoryService().GetEntityByKey(key);
-			if (category != null)
-				return category;
-			category = new AdCategory();
-			category.AdCategoryId = Guid.NewGuid();
-			category.AdCategoryKey = key;
-			new AdCategoryService().Insert(category);
-			return category;
+			return new AdCategoryService().GetEntityByKey(key);
 		}
 
 		private static News AddNews(NewsCategory category, string title, string content, bool onHome, int minutesAgo)
