@@ -14,12 +14,13 @@ public partial class Admin_ContentEdit : System.Web.UI.Page
     Contents contentsEntity = new Contents();
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             BindData();
         }
     }
