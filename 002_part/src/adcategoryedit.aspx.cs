@@ -42,12 +42,13 @@ public class Admin_adcategoryedit : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                System.Web.UI.ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             BindData();
             btnDelete.Attributes.Add("onclick", "javascript:return confirm('确定删除吗？');  ");
             AddModel();
