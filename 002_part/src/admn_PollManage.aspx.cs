@@ -13,13 +13,15 @@ public partial class Admin_PollManage : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+            return;
+        }
         if (!Page.IsPostBack)
         {
             
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             //加载日期控件
             txPollCategoryStartDate.Attributes.Add("onclick", "javascript:showCalendarControl(" + txPollCategoryStartDate.ClientID + ");return false;");
             ImageButton1.Attributes.Add("onclick", "javascript:showCalendarControl(" + txPollCategoryStartDate.ClientID + ");return false;");
