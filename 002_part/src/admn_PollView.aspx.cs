@@ -13,6 +13,12 @@ public partial class Admin_PollView : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+            return;
+        }
         if (!Page.IsPostBack)
         {
             try
@@ -213,6 +219,7 @@ public partial class Admin_PollView : System.Web.UI.Page
              {
                  p.PollTitleItemId = new Guid(hdPollTitleItemID.Value);
                  p.OriginalPollTitleItemId = p.PollTitleItemId;
+                 p.PollTitleId = new Guid(hdSelectedPollTitleID.Value);
                  result = pService.Update(p);
              }
              else
