@@ -16,13 +16,14 @@ public partial class Admin_rightsedit : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
+
         if(!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
-            
             BindData();
 
             btnDelete.Attributes.Add("onclick", "javascript:return confirm('确定删除吗？');  "); //删除时进行的确认
