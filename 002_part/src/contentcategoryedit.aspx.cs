@@ -15,13 +15,13 @@ public partial class contentcategoryedit : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
 
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!this.Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, GetType(), "js", " parent.location.href='login.aspx';", true);
-
-            }
             BindData();
             btnDelete.Attributes.Add("onclick", "javascript:return confirm('确定删除吗？');  ");
             AddModel();
