@@ -15,13 +15,14 @@ public partial class Admin_contentlistedit : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
 
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+            return;
+        }
         if (!this.Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, GetType(), "js", " parent.location.href='login.aspx';", true);
-
-            }
             BindData();
             btnDelete.Attributes.Add("onclick", "javascript:return confirm('确定删除吗？');  ");
             AddModel();
@@ -224,6 +225,11 @@ public partial class Admin_contentlistedit : System.Web.UI.Page
             guid = Guid.NewGuid();
             string fpath = Server.MapPath(@"../zhixinimages\");
             string fileEx = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
+            string extLower = fileEx.ToLowerInvariant();
+            if (extLower != ".jpg" && extLower != ".jpeg" && extLower != ".gif" && extLower != ".png" && extLower != ".bmp")
+            {
+                return string.Empty;
+            }
             string path = fpath + guid.ToString() + fileEx;
             FileUpload1.SaveAs(path);
             
