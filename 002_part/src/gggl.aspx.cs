@@ -15,12 +15,13 @@ public partial class Admin_gggl : System.Web.UI.Page
     
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             BindData();
             AdCategoryService adcs = new AdCategoryService();
 
@@ -190,6 +191,11 @@ public partial class Admin_gggl : System.Web.UI.Page
             string path = Server.MapPath("../zhixinimages\\");
 
             string filext = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
+
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp", ".swf" }, filext.ToLowerInvariant()) < 0)
+            {
+                return string.Empty;
+            }
 
             string FilePath = path + guid.ToString() + filext;
 
