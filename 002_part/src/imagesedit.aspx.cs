@@ -17,12 +17,13 @@ public partial class Admin_imagesedit : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             btnDelete.Attributes.Add("onclick", "javascript:return confirm('确定删除吗？');  ");
             AddModel();
             string cid = Request.Params["cid"];
@@ -202,6 +203,10 @@ public partial class Admin_imagesedit : System.Web.UI.Page
                 iid = Guid.NewGuid();
                 string imgPath = Server.MapPath("../zhixinimages\\");
                 string suffix = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
+                if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" }, suffix.ToLowerInvariant()) < 0)
+                {
+                    return string.Empty;
+                }
                 string imgpath = imgPath + iid.ToString() + suffix;
                 FileUpload1.SaveAs(imgpath);
                 return iid.ToString() + suffix;
