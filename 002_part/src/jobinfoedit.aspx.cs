@@ -13,12 +13,13 @@ public partial class Admin_jobinfoedit : System.Web.UI.Page
     private JobInfo jobEntity = new JobInfo();
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             BindData();
             BindProject();
             //触发Delete事件前弹出提示窗口
