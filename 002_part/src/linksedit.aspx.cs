@@ -45,12 +45,17 @@ public class Admin_linksedit : System.Web.UI.Page
     }
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            if (ScriptManager1.IsInAsyncPostBack)
+            {
+                Response.Redirect("login.aspx", true);
+            }
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                System.Web.UI.ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             string cid = Request.Params["cid"];
             AdCategoryService adCateService = new AdCategoryService();
             if (cid != null)
@@ -223,6 +228,10 @@ public class Admin_linksedit : System.Web.UI.Page
             g = Guid.NewGuid();
             string path = Server.MapPath("../zhixinimages\\");
             string extension = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" }, extension.ToLowerInvariant()) < 0)
+            {
+                return string.Empty;
+            }
             string fullname = path + g + extension;
             FileUpload1.SaveAs(fullname);
             return (g + extension).ToString();
