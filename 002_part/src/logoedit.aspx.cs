@@ -43,6 +43,10 @@ public class Admin_logoedit : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null && Page.IsPostBack)
+        {
+            Response.Redirect("login.aspx");
+        }
         if (!Page.IsPostBack)
         {
             if (Session["admin"] == null)
@@ -131,6 +135,11 @@ public class Admin_logoedit : System.Web.UI.Page
             g = Guid.NewGuid();
             string path = Server.MapPath("../zhixinimages\\");
             string extension = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
+            string lowerExt = extension.ToLowerInvariant();
+            if (lowerExt != ".jpg" && lowerExt != ".jpeg" && lowerExt != ".gif" && lowerExt != ".png" && lowerExt != ".bmp")
+            {
+                return string.Empty;
+            }
             string fullname = path + g + extension;
             FileUpload1.SaveAs(fullname);
             return (g + extension).ToString();
