@@ -16,12 +16,13 @@ public partial class Admin_majorcategoryedit : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"]==null)
+        {
+            Response.Write("<script type=\"text/javascript\"> parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!this.Page.IsPostBack)
         {
-            if (Session["admin"]==null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             this.BindData();
             this.btnDelete.Attributes.Add("onclick", "javascript:return confirm('确定删除吗？');  ");
             this.AddModel();
