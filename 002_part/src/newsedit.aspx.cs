@@ -15,13 +15,13 @@ public partial class Admin_newsedit : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
-
             BindData();
         }
     }
@@ -123,9 +123,9 @@ public partial class Admin_newsedit : System.Web.UI.Page
             tbxNewsAuthor.Text = newsEntity.NewsAuthor;
             tbxNewsFrom.Text = newsEntity.NewsFrom;
             tbxNewsUrl.Text = newsEntity.NewsUrl;
-            chkNewsIsIndex.Checked = newsEntity.NewsIsIndex.Value;
-            chkNewsIsNew.Checked = newsEntity.NewsIsNew.Value;
-            chkNewsIsHot.Checked = newsEntity.NewsIsHot.Value;
+            chkNewsIsIndex.Checked = newsEntity.NewsIsIndex.GetValueOrDefault();
+            chkNewsIsNew.Checked = newsEntity.NewsIsNew.GetValueOrDefault();
+            chkNewsIsHot.Checked = newsEntity.NewsIsHot.GetValueOrDefault();
             hideNewsID.Value = newsEntity.NewsId.ToString();
         }
         catch (Exception ex)
