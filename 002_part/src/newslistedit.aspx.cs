@@ -15,7 +15,8 @@ public partial class Admin_newslistedit : System.Web.UI.Page
     {
         if(Session["admin"]==null)
        {
-      ScriptManager.RegisterClientScriptBlock(this.Page,this.GetType(),"js"," parent.location.href='login.aspx';",true);
+      Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+      Response.End();
        }
         if (!Page.IsPostBack)
         {
@@ -114,7 +115,11 @@ public partial class Admin_newslistedit : System.Web.UI.Page
     {
         try
         {
+            News oldEntity = newsService.GetByNewsId(new Guid(hideNewsID.Value));
             GetPageInfo();
+            newsEntity.NewsIsTop = oldEntity.NewsIsTop;
+            newsEntity.NewsInsertTime = oldEntity.NewsInsertTime;
+            newsEntity.NewsVisitCount = oldEntity.NewsVisitCount;
             newsEntity.OriginalNewsId = newsEntity.NewsId;
             if (newsService.Update(newsEntity))
             {
@@ -194,9 +199,9 @@ public partial class Admin_newslistedit : System.Web.UI.Page
             tbxNewsFrom.Text = newsEntity.NewsFrom;
             tbxNewsUrl.Text = newsEntity.NewsUrl;
             imgNewsImg.ImageUrl="~/zhixinimages/"+ newsEntity.NewsImage;
-            chkNewsIsIndex.Checked = newsEntity.NewsIsIndex.Value;
-            chkNewsIsNew.Checked = newsEntity.NewsIsNew.Value;
-            chkNewsIsHot.Checked = newsEntity.NewsIsHot.Value;
+            chkNewsIsIndex.Checked = newsEntity.NewsIsIndex.GetValueOrDefault();
+            chkNewsIsNew.Checked = newsEntity.NewsIsNew.GetValueOrDefault();
+            chkNewsIsHot.Checked = newsEntity.NewsIsHot.GetValueOrDefault();
             hideNewsID.Value = newsEntity.NewsId.ToString();
         }
         catch (Exception)
@@ -249,6 +254,11 @@ public partial class Admin_newslistedit : System.Web.UI.Page
             //保存文件路径
             string filePath = Server.MapPath("../zhixinimages\\");//文件服务器路径
             string suffix = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
+            string ext = suffix.ToLowerInvariant();
+            if (ext != ".jpg" && ext != ".jpeg" && ext != ".gif" && ext != ".png" && ext != ".bmp")
+            {
+                return string.Empty;
+            }
             string serverFileName = filePath + tmpId.ToString() + suffix;
             FileUpload1.SaveAs(serverFileName);
             return tmpId.ToString() +suffix;
