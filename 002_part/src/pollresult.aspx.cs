@@ -20,6 +20,7 @@ public partial class Admin_pollresult : System.Web.UI.Page
                 if (Session["admin"] == null)
                 {
                     ScriptManager.RegisterClientScriptBlock(Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
+                    return;
                 }
                 BindData();
             }
