@@ -16,12 +16,13 @@ public partial class Admin_sy : System.Web.UI.Page
     Links linksEntity = new Links();
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!this.Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             AddModel();
             BindData();
             //维护广告类别
@@ -258,6 +259,10 @@ public partial class Admin_sy : System.Web.UI.Page
             g = Guid.NewGuid();
             String rootPath = Server.MapPath("../zhixinimages\\");
             string  extName = this.FileUpload1.FileName.Substring(this.FileUpload1.FileName.LastIndexOf("."));
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp", ".swf" }, extName.ToLowerInvariant()) < 0)
+            {
+                return string.Empty;
+            }
             string cPath = rootPath + g.ToString() + extName;         
             this.FileUpload1.SaveAs(cPath);
             return g.ToString() + extName;
