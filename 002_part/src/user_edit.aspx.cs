@@ -21,12 +21,13 @@ public partial class Admin_adminuseredit : System.Web.UI.Page
     #region 页面加载事件
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(Page, GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             BindData();
             btnDelete.Attributes.Add("onclick", "javascript:return confirm('确定删除吗？');  ");
             AddModel();
