@@ -15,12 +15,13 @@ public partial class Admin_useredit : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             BindData();
         }
     }
