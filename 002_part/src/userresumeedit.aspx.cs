@@ -47,12 +47,13 @@ public class Admin_userresumeedit : System.Web.UI.Page
     galvaren.Entities.VList<galvaren.Entities.VUserJob> livuj = new VList<VUserJob>();
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(Page, this.GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             Session["userjob"] = null;
             BindMagorCategory();
             BindAll();
@@ -316,7 +317,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
             {
                 if (vwhere != "")
                 {
-                    vwhere += " or ";
+                    vwhere += " and ";
                 }
                 switch (ddlGender.SelectedValue)
                 {
@@ -335,7 +336,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
             {
                 if (vwhere != "")
                 {
-                    vwhere += " or ";
+                    vwhere += " and ";
                 }
                 DateTime dnow = DateTime.Now;
                 int yeatnow = dnow.Year;
@@ -349,28 +350,28 @@ public class Admin_userresumeedit : System.Web.UI.Page
                         break;
                     case "18-25岁":
                         d1 = new DateTime(d1.Year - 18, monthnow, daynow);
-                        d2 = new DateTime(yeatnow - 25, monthnow, daynow);
-                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
+                        d2 = new DateTime(yeatnow - 26, monthnow, daynow);
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate <= '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "26-30岁":
                         d1 = new DateTime(d1.Year - 26, monthnow, daynow);
-                        d2 = new DateTime(yeatnow - 30, monthnow, daynow);
-                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
+                        d2 = new DateTime(yeatnow - 31, monthnow, daynow);
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate <= '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "31-35岁":
                         d1 = new DateTime(d1.Year - 31, monthnow, daynow);
-                        d2 = new DateTime(yeatnow - 35, monthnow, daynow);
-                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
+                        d2 = new DateTime(yeatnow - 36, monthnow, daynow);
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate <= '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "36-40岁":
                         d1 = new DateTime(d1.Year - 36, monthnow, daynow);
-                        d2 = new DateTime(yeatnow - 40, monthnow, daynow);
-                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
+                        d2 = new DateTime(yeatnow - 41, monthnow, daynow);
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate <= '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "41-50岁":
                         d1 = new DateTime(d1.Year - 41, monthnow, daynow);
-                        d2 = new DateTime(yeatnow - 50, monthnow, daynow);
-                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate < '" + d1.ToString("yyyy-MM-dd") + "')";
+                        d2 = new DateTime(yeatnow - 51, monthnow, daynow);
+                        vwhere += "(BirthDate > '" + d2.ToString("yyyy-MM-dd") + "' and BirthDate <= '" + d1.ToString("yyyy-MM-dd") + "')";
                         break;
                     case "50岁以上":
                         d1 = new DateTime(d1.Year - 50, monthnow, daynow);
@@ -385,7 +386,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
             {
                 if (vwhere != "")
                 {
-                    vwhere += " or ";
+                    vwhere += " and ";
                 }
                 switch (ddlDegree.SelectedValue)
                 {
@@ -416,7 +417,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
             {
                 if (vwhere != "")
                 {
-                    vwhere += " or ";
+                    vwhere += " and ";
                 }
                 switch (ddlWorkYear.SelectedValue)
                 {
@@ -457,7 +458,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
             {
                 if (vwhere != "")
                 {
-                    vwhere += " or MajorCategoryID = '" + ddlMajor.SelectedValue.Replace("'", "''") + "'";
+                    vwhere += " and MajorCategoryID = '" + ddlMajor.SelectedValue.Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -493,7 +494,7 @@ public class Admin_userresumeedit : System.Web.UI.Page
         try
         {
             GridView1.PageIndex = e.NewPageIndex;
-            BindAll();
+            BindList();
         }
         catch (Exception)
         { }
