@@ -15,12 +15,13 @@ public partial class Admin_newsedit : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(Page, GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             BindData();
         }
     }
@@ -56,7 +57,7 @@ public partial class Admin_newsedit : System.Web.UI.Page
         {
             GetPageInfo();
             bool r = false;
-            if (ViewState["c"] != null)
+            if (ViewState["c"] != null || !string.IsNullOrEmpty(hideNewsID.Value))
             {
                 newsEntity.OriginalNewsId = newsEntity.NewsId;
                 r = newsService.Update(newsEntity);
@@ -65,6 +66,11 @@ public partial class Admin_newsedit : System.Web.UI.Page
             {
                 newsEntity.NewsId = System.Guid.NewGuid();
                 r = newsService.Insert(newsEntity);
+                if (r)
+                {
+                    hideNewsID.Value = newsEntity.NewsId.ToString();
+                    ViewState["c"] = newsEntity.NewsKey;
+                }
             }
             if (r)
                 SetJavaScript("保存成功!");
