@@ -15,12 +15,13 @@ public partial class Admin_scroll : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
+            Response.End();
+        }
         if (!Page.IsPostBack)
         {
-            if (Session["admin"] == null)
-            {
-                ScriptManager.RegisterClientScriptBlock(Page, GetType(), "js", " parent.location.href='login.aspx';", true);
-            }
             SetRadio();
             BindData();
         }
@@ -233,6 +234,10 @@ public partial class Admin_scroll : System.Web.UI.Page
             g = Guid.NewGuid();
             string regpath = Server.MapPath("../zhixinimages" + "\\");
             string extension = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" }, extension.ToLowerInvariant()) < 0)
+            {
+                return string.Empty;
+            }
             string fileFullAddress = regpath + g.ToString() + extension;
             FileUpload1.SaveAs(fileFullAddress);
             return g.ToString() + extension;
