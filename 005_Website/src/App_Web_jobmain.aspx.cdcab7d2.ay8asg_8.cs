@@ -98,7 +98,11 @@ public class jobmain : global::System.Web.UI.Page, global::System.Web.SessionSta
                     Response.Redirect("jobcrop.aspx");
                 }
             }
-        } catch (Exception) {
+        } catch (System.Threading.ThreadAbortException) {
+            throw;
+        } catch (Exception ex) {
+            System.Diagnostics.Trace.TraceError(ex.ToString());
+            global::System.Web.UI.ScriptManager.RegisterStartupScript(UpdatePanel1, UpdatePanel1.GetType(), "saveError", "alert('保存失败，请稍后重试。');", true);
         }
     }
 }
