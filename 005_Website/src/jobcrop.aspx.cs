@@ -106,7 +106,11 @@ public partial class jobcrop : System.Web.UI.Page
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        this.BindAll();
+        if (Getlist() == null)
+        {
+            this.BindData();
+        }
+        this.BindList();
     }
     protected void chkjob_CheckedChanged(object sender, EventArgs e)
     {
