@@ -100,6 +100,10 @@ public class register : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            lb1.Visible = true;
+            lb1.Text = "请重新填写注册信息";
+            Panel1.Visible = true;
+            Panel2.Visible = false;
         }
     }
     private UserInfoService uis = new UserInfoService();
