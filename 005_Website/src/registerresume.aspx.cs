@@ -97,6 +97,19 @@ public class registerresume : System.Web.UI.Page
     private UserResume urEntity = new UserResume();
     private WorkExperience workEntity = new WorkExperience();
     private Education eduEntity = new Education();
+    private static readonly string[] PhotoExtensions = new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" };
+    private static readonly string[] EnclosureExtensions = new string[] { ".doc", ".docx", ".pdf", ".txt", ".rtf", ".xls", ".xlsx", ".ppt", ".pptx", ".jpg", ".jpeg", ".gif", ".png", ".bmp", ".zip", ".rar" };
+    private static bool IsAllowedExtension(string extension, string[] allowed)
+    {
+        foreach (string item in allowed)
+        {
+            if (string.Equals(item, extension, StringComparison.OrdinalIgnoreCase))
+            {
+                return true;
+            }
+        }
+        return false;
+    }
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!Page.IsPostBack)
@@ -440,7 +453,7 @@ public class registerresume : System.Web.UI.Page
             if (e.CommandName == "use")
             {
                 this.plwork.Visible = true;
-                workEntity = wes.GetByExperienceId(workEntity.ExperienceId);
+                workEntity = ((TList<WorkExperience>)Session["work"]).Find("ExperienceID", workEntity.ExperienceId) ?? wes.GetByExperienceId(workEntity.ExperienceId);
                 hideWorkID.Value = workEntity.ExperienceId.ToString();
                 this.tbxWorkCompanyName.Text = workEntity.WorkCompanyName;
                 this.tbxWorkJobTitle.Text = workEntity.WorkJobTitle;
@@ -458,7 +471,7 @@ public class registerresume : System.Web.UI.Page
                 TList<WorkExperience> liwe=new TList<WorkExperience>();
                 liwe = (TList<WorkExperience>)Session["work"];
                 workEntity = liwe.Find("ExperienceID", workEntity.ExperienceId);
-                if (wes.Delete(workEntity.ExperienceId))
+                if (wes.GetByExperienceId(workEntity.ExperienceId) == null || wes.Delete(workEntity.ExperienceId))
                 {
                     liwe.RemoveEntity (workEntity);
                     BindWork(liwe);
@@ -506,6 +519,8 @@ public class registerresume : System.Web.UI.Page
                 workEntity.EntityState = EntityState.Changed;
                WorkExperience wwee= liwe.Find("ExperienceID", workEntity.ExperienceId);
                 liwe.Remove(wwee);
+                if (wwee.EntityState == EntityState.Added)
+                    workEntity.EntityState = EntityState.Added;
             }
             
              liwe.Add(workEntity);
@@ -566,7 +581,7 @@ public class registerresume : System.Web.UI.Page
             if (e.CommandName == "use")
             {
                 this.pledu.Visible = true;
-                eduEntity = es.GetByEducationId(eduEntity.EducationId);
+                eduEntity = ((TList<Education>)Session["edu"]).Find("EducationID", eduEntity.EducationId) ?? es.GetByEducationId(eduEntity.EducationId);
                 hideEduID.Value = eduEntity.EducationId.ToString();
                 tbxSchoolName.Text = eduEntity.SchoolName;
                 tbxDegree.Text = eduEntity.Degree;
@@ -588,7 +603,7 @@ public class registerresume : System.Web.UI.Page
                 TList<Education> liedu=new TList<Education>();
                 liedu = (TList<Education>)Session["edu"];
                 eduEntity = liedu.Find("EducationID", eduEntity.EducationId);
-                if (es.Delete(eduEntity.EducationId))
+                if (es.GetByEducationId(eduEntity.EducationId) == null || es.Delete(eduEntity.EducationId))
                 {
                     liedu.RemoveEntity(eduEntity);
                     BindEdu(liedu);
@@ -637,6 +652,8 @@ public class registerresume : System.Web.UI.Page
                 eduEntity.EntityState = EntityState.Changed;
                 Education educ = liedu.Find("EducationID", eduEntity.EducationId);
                 liedu.Remove(educ);
+                if (educ.EntityState == EntityState.Added)
+                    eduEntity.EntityState = EntityState.Added;
             }
                 
                 liedu.Add(eduEntity);
@@ -695,7 +712,7 @@ public class registerresume : System.Web.UI.Page
     {
         try
         {
-            if (this.fupPhoto.FileName == "")
+            if (this.fupPhoto.FileName == "" || !IsAllowedExtension(System.IO.Path.GetExtension(this.fupPhoto.FileName), PhotoExtensions))
             {
                 return this.imgPhoto.ImageUrl.Substring(this.imgPhoto.ImageUrl.LastIndexOf("/")).ToString().Remove(0, 1);
             }
@@ -722,7 +739,7 @@ public class registerresume : System.Web.UI.Page
     {
         try
         {
-            if (fu.FileName == "")
+            if (fu.FileName == "" || !IsAllowedExtension(System.IO.Path.GetExtension(fu.FileName), EnclosureExtensions))
             {
                 return lb.Text ;
             }
