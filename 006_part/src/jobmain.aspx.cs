@@ -67,8 +67,17 @@ public partial class jobmain : System.Web.UI.Page
                 {
                     Response.Redirect("jobcrop.aspx");
                 }
+                else
+                {
+                    ShowSaveFailed();
+                }
             }
         }
-        catch (Exception ex) { }
+        catch (System.Threading.ThreadAbortException) { throw; }
+        catch (Exception ex) { ShowSaveFailed(); }
+    }
+    private void ShowSaveFailed()
+    {
+        ClientScript.RegisterStartupScript(this.GetType(), "savefailed", "alert('保存失败，请稍后重试。');", true);
     }
 }
