@@ -67,7 +67,11 @@ public partial class MessageBoardPage : System.Web.UI.Page
                 }
             }
          }
-        catch (Exception ex) { }
+        catch (Exception ex)
+        {
+            Panel1.Visible = true;
+            Panel2.Visible = false;
+        }
     }
 
     protected void AspNetPager1_PageChanged(object sender, EventArgs e)
