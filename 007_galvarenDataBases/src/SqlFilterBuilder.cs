@@ -42,7 +42,12 @@ namespace galvaren.Data.Bases
 		/// </summary>
 		public virtual void Append(EntityColumn column, string value)
 		{
-			if (value != null && value.IndexOf('*') >= 0)
+			if (value == null)
+			{
+				AppendJunction();
+				expression.Append(ColumnName(column)).Append(" IS NULL");
+			}
+			else if (value.IndexOf('*') >= 0)
 				AppendClause(column, "LIKE", value.Replace('*', '%'));
 			else
 				AppendClause(column, "=", value);
