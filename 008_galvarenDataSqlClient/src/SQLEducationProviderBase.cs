@@ -680,7 +680,14 @@ namespace galvaren.Data.SqlClient
 			}
 
 			// Copy the DataTable
-			bulkCopy.WriteToServer(bulkData);
+			try
+			{
+				bulkCopy.WriteToServer(bulkData);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 
 			// After bulk coply EntityState is not Added then
 			foreach (Education entity in entities)
