@@ -631,7 +631,14 @@ myClient.ColumnMappings.Add("CCategoryDescription", "CCategoryDescription");
 				row["CCategoryDescription"] = entity.CcategoryDescription;
 				for_table.Rows.Add(row);
 			}
-			myClient.WriteToServer(for_table);
+			try
+			{
+				myClient.WriteToServer(for_table);
+			}
+			finally
+			{
+				myClient.Close();
+			}
 			{
 			foreach(ContentCategory entity in entities)
 			{
