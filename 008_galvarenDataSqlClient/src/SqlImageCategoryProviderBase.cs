@@ -664,7 +664,14 @@ namespace galvaren.Data.SqlClient
 				#endregion
 
 			}
-			sbc.WriteToServer(table);
+			try
+			{
+				sbc.WriteToServer(table);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 			foreach (ImageCategory entity in entities)
 			{
 				if (entity.EntityState != EntityState.Added) continue;
