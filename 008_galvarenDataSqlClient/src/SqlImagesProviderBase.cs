@@ -578,7 +578,14 @@ namespace galvaren.Data.SqlClient
 				row["ImageUseCount"] = entity.ImageUseCount.HasValue ? (object)entity.ImageUseCount : (object)DBNull.Value;
 				table.Rows.Add(row);
 			}
-			copy.WriteToServer(table);
+			try
+			{
+				copy.WriteToServer(table);
+			}
+			finally
+			{
+				copy.Close();
+			}
 			
 			foreach (Images entity in entities)
 			{			
