@@ -1108,7 +1108,14 @@ namespace galvaren.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (News entity in entities)
 			{
