@@ -749,7 +749,14 @@ namespace galvaren.Data.SqlClient
 			}
 
 			// Write from the source to the destination.
-			bulkCopy.WriteToServer(tmp);
+			try
+			{
+				bulkCopy.WriteToServer(tmp);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach (PollCategory entity in entities)
 			{
 				if (entity.EntityState == EntityState.Added)	entity.AcceptChanges();
