@@ -895,7 +895,14 @@ namespace galvaren.Data.SqlClient
 				}
 			}
 
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			foreach (PollTitles entity in entities)
 			{
 				if(entity.EntityState == EntityState.Added)
