@@ -657,7 +657,14 @@ namespace galvaren.Data.SqlClient
 			}
 			
             //send the data to the DataSource by calling the ADO.NET SqlBulkCopy.WriteToServer(DataTable) method
-            bulkCopy.WriteToServer(dataTable);
+            try
+            {
+                bulkCopy.WriteToServer(dataTable);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
 			
 			foreach (Rights entity in entities)
 			{
