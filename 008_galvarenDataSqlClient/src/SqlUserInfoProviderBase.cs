@@ -630,7 +630,14 @@ namespace galvaren.Data.SqlClient
 				};
 			}
 
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			// post processing
 			foreach (UserInfo entity in entities)
