@@ -897,7 +897,14 @@ namespace galvaren.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (UserResume entity in entities)
 			{
