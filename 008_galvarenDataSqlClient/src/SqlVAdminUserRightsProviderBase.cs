@@ -250,7 +250,7 @@ namespace galvaren.Data.SqlClient
 				}
 				
 		
-				Fill(reader, VAdminUserRightsCollection, start, pageLength);
+				Fill(reader, VAdminUserRightsCollection, 0, pageLength);
 				// return total number of records if asked
 				count = VAdminUserRightsCollection.Count;
 				if (reader.NextResult() && reader.Read())
