@@ -47,7 +47,9 @@ namespace galvaren.Data.SqlClient
 			StringBuilder query = new StringBuilder("SELECT ").Append(columns).Append(" FROM ").Append(table).Append(where);
 			if (!String.IsNullOrEmpty(orderBy))
 				query.Append(" ORDER BY ").Append(orderBy);
-			query.Append(" LIMIT ").Append(Math.Max(start, 0)).Append(", ").Append(pageLength < 0 ? int.MaxValue : pageLength);
+			else
+				query.Append(" ORDER BY (SELECT NULL)");
+			query.Append(" OFFSET ").Append(Math.Max(start, 0)).Append(" ROWS FETCH NEXT ").Append(pageLength < 0 ? int.MaxValue : pageLength).Append(" ROWS ONLY");
 			query.Append("; SELECT COUNT(*) FROM ").Append(table).Append(where);
 			return database.GetSqlStringCommand(query.ToString());
 		}
