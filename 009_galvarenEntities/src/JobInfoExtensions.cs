@@ -49,7 +49,7 @@ namespace galvaren.Entities
 		/// <summary>
 		/// Implements the default comparer for <see cref="JobInfo"/> objects
 		/// </summary>
-		public JobInfoComparer() {}
+		public JobInfoComparer() : this(JobInfoColumn.JobId) {}
 		
 		/// <summary>
 		/// Implements a comparer for specific <see cref="JobInfo"/> objects
