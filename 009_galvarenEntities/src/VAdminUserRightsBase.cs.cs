@@ -552,7 +552,7 @@ namespace galvaren.Entities
 				AdminUserId.HasValue == false ? string.Empty : AdminUserId.ToString(),
 				RightsId.HasValue == false ? string.Empty : RightsId.ToString(),
 				AdminUserName == null ? string.Empty : AdminUserName.ToString(),
-				AdminUserPassword == null ? string.Empty : AdminUserPassword.ToString(),
+				AdminUserPassword == null ? string.Empty : "********",
 				RightsName == null ? string.Empty : RightsName.ToString(),
 				RightsCode == null ? string.Empty : RightsCode.ToString(),
 				RightsDescription == null ? string.Empty : RightsDescription.ToString(),
