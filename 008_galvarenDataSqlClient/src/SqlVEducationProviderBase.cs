@@ -250,7 +250,7 @@ namespace galvaren.Data.SqlClient
 				}
 				
 		
-				Fill(reader, VEducationCollection, start, pageLength);
+				Fill(reader, VEducationCollection, 0, pageLength);
 				// return total number of records if asked
 				count = VEducationCollection.Count;
 				if (reader.NextResult() && reader.Read())

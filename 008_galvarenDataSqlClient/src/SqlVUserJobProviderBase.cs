@@ -250,7 +250,7 @@ namespace galvaren.Data.SqlClient
 					reader = Utility.ExecuteReader(database, dbCommand);
 				}
 
-				base.Fill(reader, list, start, pageLength);
+				base.Fill(reader, list, 0, pageLength);
 				
 				count = list.Count;
 			
