@@ -589,7 +589,14 @@ namespace galvaren.Data.SqlClient
 				dataTable.Rows.Add(row);
 			}
 			
-			sbc.WriteToServer(dataTable);
+			try
+			{
+				sbc.WriteToServer(dataTable);
+			}
+			finally
+			{
+				sbc.Close();
+			}
 			// accept the changes
 			foreach(AdCategory entity in entities)
 			{

@@ -847,7 +847,14 @@ namespace galvaren.Data.SqlClient
 				dt.Rows.Add(dr);
 			}
 			
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach(Contents entity in entities)
 			{

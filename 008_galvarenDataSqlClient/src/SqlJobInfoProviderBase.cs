@@ -806,7 +806,14 @@ namespace galvaren.Data.SqlClient
 				dt.Rows.Add(row);
 			}
 			
-			bulkCopy.WriteToServer(dt);
+			try
+			{
+				bulkCopy.WriteToServer(dt);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (JobInfo entity in entities)
 			{

@@ -668,7 +668,14 @@ namespace galvaren.Data.SqlClient
 				}//if
 			}//foreach
 	        
-            bulkCopy.WriteToServer(dataTable);
+            try
+            {
+                bulkCopy.WriteToServer(dataTable);
+            }
+            finally
+            {
+                bulkCopy.Close();
+            }
 
             foreach (MessageInfo entity in entities)
             {

@@ -629,7 +629,14 @@ namespace galvaren.Data.SqlClient
 				dataTable.Rows.Add(dr);
 			}
 			
-			bulkCopy.WriteToServer(dataTable);
+			try
+			{
+				bulkCopy.WriteToServer(dataTable);
+			}
+			finally
+			{
+				bulkCopy.Close();
+			}
 			
 			foreach (PollTitleItems entity in entities)
 			{
