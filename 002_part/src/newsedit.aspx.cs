@@ -60,6 +60,7 @@ public partial class Admin_newsedit : System.Web.UI.Page
             if (ViewState["c"] != null)
             {
                 newsEntity.OriginalNewsId = newsEntity.NewsId;
+                newsEntity.NewsInsertTime = newsService.GetByNewsId(newsEntity.NewsId).NewsInsertTime;
                 result = newsService.Update(newsEntity);
             }
             else
