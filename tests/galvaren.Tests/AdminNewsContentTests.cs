@@ -38,6 +38,7 @@ namespace galvaren.Tests
 				news.NewsId = Guid.NewGuid();
 				news.NcategoryId = category.NcategoryId;
 				news.NewsTitle = "批量新闻" + i;
+				news.NewsInsertTime = new DateTime(2020, 1, 1);
 				new NewsService().Insert(news);
 			}
 			SiteClient browser = SiteClient.Admin();
@@ -53,13 +54,15 @@ namespace galvaren.Tests
 			SiteClient image = new SiteClient();
 			image.Get("zhixinimages/" + added.NewsImage);
 			Assert.Equal(System.Net.HttpStatusCode.OK, image.Status);
+			added.NewsInsertTime = new DateTime(2020, 1, 1);
+			new NewsService().Update(added);
 
 			browser.Post(new Dictionary<string, string>(), eventTarget: "GridView1", eventArgument: "Page$2");
 			Assert.Equal(1, Count(browser.Html, "Select$"));
 			browser.Post(new Dictionary<string, string>(), eventTarget: "GridView1", eventArgument: "Select$0");
 			browser.Post(new Dictionary<string, string> { { "tbxNewsTitle", "改过的新闻" } }, "btnUpdate");
 			Assert.Contains("修改成功", browser.Html);
-			Assert.NotNull(new NewsService().GetByGetByNcategoryKey(category.NcategoryKey).Find("NewsTitle", "改过的新闻"));
+			Assert.Equal(new DateTime(2020, 1, 1), new NewsService().GetByGetByNcategoryKey(category.NcategoryKey).Find("NewsTitle", "改过的新闻").NewsInsertTime);
 
 			browser.Post(new Dictionary<string, string>(), eventTarget: "GridView1", eventArgument: "Select$0");
 			browser.Post(new Dictionary<string, string>(), "btnDelete");

@@ -259,15 +259,19 @@ namespace galvaren.Tests
 			string surname = TestData.Unique("李");
 			UserResume young = NewApplicant(surname + "甲", DateTime.Today.AddYears(-20), "本科");
 			UserResume old = NewApplicant(surname + "乙", DateTime.Today.AddYears(-45), "硕士");
+			UserResume twentyFive = NewApplicant(surname + "丙", DateTime.Today.AddYears(-25), "本科");
 
 			SiteClient browser = SiteClient.Admin();
 			browser.Get("Admin/userresumeedit.aspx");
 			browser.Post(new Dictionary<string, string> { { "tbxSearch", surname } }, "btnSearch");
 			Assert.Contains(young.RealName, browser.Html);
 			Assert.Contains(old.RealName, browser.Html);
-			browser.Post(new Dictionary<string, string> { { "tbxSearch", TestData.Unique("无") }, { "ddlAge", "41-50岁" } }, "btnSearch");
+			browser.Post(new Dictionary<string, string> { { "tbxSearch", surname }, { "ddlAge", "41-50岁" } }, "btnSearch");
 			Assert.Contains(old.RealName, browser.Html);
 			Assert.DoesNotContain(young.RealName, browser.Html);
+			browser.Post(new Dictionary<string, string> { { "tbxSearch", surname }, { "ddlAge", "18-25岁" } }, "btnSearch");
+			Assert.Contains(twentyFive.RealName, browser.Html);
+			Assert.DoesNotContain(old.RealName, browser.Html);
 
 			browser.Post(new Dictionary<string, string> { { "tbxSearch", surname }, { "ddlAge", "年龄" } }, "btnSearch");
 			browser.Post(None, eventTarget: "GridView1", eventArgument: "Select$" + browser.RowOf("GridView1", young.RealName));

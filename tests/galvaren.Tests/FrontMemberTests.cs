@@ -315,6 +315,9 @@ namespace galvaren.Tests
 				browser.Post(new Dictionary<string, string>(), eventTarget: "lkbtnAddNewEducation");
 				browser.Post(new Dictionary<string, string> { { "tbxSchoolName", school }, { "tbxEduStartYear", "2001" }, { "tbxEduStartMonth", "9" }, { "tbxEduEndYear", "2005" }, { "tbxEduEndMonth", "7" }, { "ddlEduMajorCategory", major.MajorCategoryId.ToString() } }, "btnSaveEducation");
 			}
+			browser.Post(new Dictionary<string, string>(), eventTarget: "dlWorkExperience$ctl" + browser.RowOf("dlWorkExperience", "公司A").ToString("00") + "$lkbtnUseWork");
+			Assert.Contains("value=\"公司A\"", browser.Html);
+			browser.Post(new Dictionary<string, string>(), "btnSaveWork");
 			browser.Post(new Dictionary<string, string> { { "tbxRealName", "张" + tag }, { "ddlGender", "1" }, { "tbxRegisterPlace", "籍贯" + tag }, { "ddlHaveFriends", "1" }, { "ddlMajorCategory", major.MajorCategoryId.ToString() }, { "tbxBirthDate", "1985-06-18" } }, "btnSave");
 			Assert.Contains("简历保存成功", browser.Html);
 

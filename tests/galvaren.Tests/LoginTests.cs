@@ -12,6 +12,9 @@ namespace galvaren.Tests
 		public void WrongPasswordShowsTheMessageRightOneReachesTheAdminFrame()
 		{
 			SiteClient browser = new SiteClient();
+			browser.Get("Admin/admn_rightsedit.aspx");
+			Assert.Contains("parent.location.href='login.aspx'", browser.Html);
+			Assert.DoesNotContain("新闻管理", browser.Html);
 			browser.Get("Admin/login.aspx");
 			browser.Post(new Dictionary<string, string> { { "tbxAdminUserName", "admin" }, { "tbxAdminUserPassword", "wrong" } }, "Button1");
 			Assert.Contains("用户名和密码不正确", browser.Html);
