@@ -55,7 +55,7 @@
                         <asp:ListItem>8年以上</asp:ListItem>
                         <asp:ListItem>10年以上</asp:ListItem>
                     </asp:DropDownList>
-                    <asp:DropDownList ID="ddlMajor" runat="server" />
+                    <asp:DropDownList ID="ddlMajor" runat="server"><asp:ListItem>专业类别</asp:ListItem></asp:DropDownList>
                     <asp:Button ID="btnSearch" runat="server" Text="查询" OnClick="btnSearch_Click" />
                 </p>
                 <asp:UpdateProgress ID="UpdateProgress1" runat="server" AssociatedUpdatePanelID="UpdatePanel1">
