@@ -17,7 +17,6 @@ public partial class Admin_PollView : System.Web.UI.Page
         {
             Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
             Response.End();
-            return;
         }
         if (!Page.IsPostBack)
         {

@@ -20,7 +20,6 @@ public partial class Admin_imagecategoryedit : System.Web.UI.Page
         {
             Response.Write("<script type=\"text/javascript\"> parent.location.href='login.aspx';</script>");
             Response.End();
-            return;
         }
         if (!this.Page.IsPostBack)
         {
