@@ -19,7 +19,6 @@ public partial class Admin_contentlistedit : System.Web.UI.Page
         {
             Response.Write("<script type=\"text/javascript\">parent.location.href='login.aspx';</script>");
             Response.End();
-            return;
         }
         if (!this.Page.IsPostBack)
         {
@@ -225,8 +224,7 @@ public partial class Admin_contentlistedit : System.Web.UI.Page
             guid = Guid.NewGuid();
             string fpath = Server.MapPath(@"../zhixinimages\");
             string fileEx = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
-            string extLower = fileEx.ToLowerInvariant();
-            if (extLower != ".jpg" && extLower != ".jpeg" && extLower != ".gif" && extLower != ".png" && extLower != ".bmp")
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" }, fileEx.ToLowerInvariant()) < 0)
             {
                 return string.Empty;
             }

@@ -135,8 +135,7 @@ public class Admin_logoedit : System.Web.UI.Page
             g = Guid.NewGuid();
             string path = Server.MapPath("../zhixinimages\\");
             string extension = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
-            string lowerExt = extension.ToLowerInvariant();
-            if (lowerExt != ".jpg" && lowerExt != ".jpeg" && lowerExt != ".gif" && lowerExt != ".png" && lowerExt != ".bmp")
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" }, extension.ToLowerInvariant()) < 0)
             {
                 return string.Empty;
             }

@@ -115,8 +115,8 @@ public partial class Admin_newslistedit : System.Web.UI.Page
     {
         try
         {
-            News oldEntity = newsService.GetByNewsId(new Guid(hideNewsID.Value));
             GetPageInfo();
+            News oldEntity = newsService.GetByNewsId(newsEntity.NewsId);
             newsEntity.NewsIsTop = oldEntity.NewsIsTop;
             newsEntity.NewsInsertTime = oldEntity.NewsInsertTime;
             newsEntity.NewsVisitCount = oldEntity.NewsVisitCount;
@@ -254,8 +254,7 @@ public partial class Admin_newslistedit : System.Web.UI.Page
             //保存文件路径
             string filePath = Server.MapPath("../zhixinimages\\");//文件服务器路径
             string suffix = FileUpload1.FileName.Substring(FileUpload1.FileName.LastIndexOf("."));
-            string ext = suffix.ToLowerInvariant();
-            if (ext != ".jpg" && ext != ".jpeg" && ext != ".gif" && ext != ".png" && ext != ".bmp")
+            if (Array.IndexOf(new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" }, suffix.ToLowerInvariant()) < 0)
             {
                 return string.Empty;
             }

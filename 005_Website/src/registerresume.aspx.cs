@@ -99,17 +99,6 @@ public class registerresume : System.Web.UI.Page
     private Education eduEntity = new Education();
     private static readonly string[] PhotoExtensions = new string[] { ".jpg", ".jpeg", ".gif", ".png", ".bmp" };
     private static readonly string[] EnclosureExtensions = new string[] { ".doc", ".docx", ".pdf", ".txt", ".rtf", ".xls", ".xlsx", ".ppt", ".pptx", ".jpg", ".jpeg", ".gif", ".png", ".bmp", ".zip", ".rar" };
-    private static bool IsAllowedExtension(string extension, string[] allowed)
-    {
-        foreach (string item in allowed)
-        {
-            if (string.Equals(item, extension, StringComparison.OrdinalIgnoreCase))
-            {
-                return true;
-            }
-        }
-        return false;
-    }
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!Page.IsPostBack)
@@ -712,7 +701,7 @@ public class registerresume : System.Web.UI.Page
     {
         try
         {
-            if (this.fupPhoto.FileName == "" || !IsAllowedExtension(System.IO.Path.GetExtension(this.fupPhoto.FileName), PhotoExtensions))
+            if (this.fupPhoto.FileName == "" || Array.IndexOf(PhotoExtensions, System.IO.Path.GetExtension(this.fupPhoto.FileName).ToLowerInvariant()) < 0)
             {
                 return this.imgPhoto.ImageUrl.Substring(this.imgPhoto.ImageUrl.LastIndexOf("/")).ToString().Remove(0, 1);
             }
@@ -739,7 +728,7 @@ public class registerresume : System.Web.UI.Page
     {
         try
         {
-            if (fu.FileName == "" || !IsAllowedExtension(System.IO.Path.GetExtension(fu.FileName), EnclosureExtensions))
+            if (fu.FileName == "" || Array.IndexOf(EnclosureExtensions, System.IO.Path.GetExtension(fu.FileName).ToLowerInvariant()) < 0)
             {
                 return lb.Text ;
             }
