@@ -232,8 +232,8 @@ public partial class Admin_jobinfoedit : System.Web.UI.Page
             {
             }
             ddlJobNature.SelectedValue = jobEntity.JobNature;
-            tbxJobStartTime.Text = jobEntity.JobStartTime.Value.ToString("yyyy-MM-dd");
-            tbxJobEndTime.Text = jobEntity.JobEndTime.Value.ToString("yyyy-MM-dd");
+            tbxJobStartTime.Text = jobEntity.JobStartTime.HasValue ? jobEntity.JobStartTime.Value.ToString("yyyy-MM-dd") : "";
+            tbxJobEndTime.Text = jobEntity.JobEndTime.HasValue ? jobEntity.JobEndTime.Value.ToString("yyyy-MM-dd") : "";
             ddlJobCity.SelectedValue = jobEntity.JobCity;
             tbxJobExperience.Text = jobEntity.JobExperience;
             tbxJobDepartmentName.Text = jobEntity.JobDepartmentName;

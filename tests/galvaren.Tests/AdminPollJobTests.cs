@@ -205,6 +205,9 @@ namespace galvaren.Tests
 			browser.Post(None, eventTarget: "GridView1", eventArgument: "Select$" + browser.RowOf("GridView1", first));
 			browser.Post(new Dictionary<string, string> { { "tbxJobName", "高级工程师" + first } }, "btnUpdate");
 			Assert.Contains("高级工程师", Row(browser.Html, "GridView1", first));
+			browser.Post(None, eventTarget: "GridView1", eventArgument: "Select$" + browser.RowOf("GridView1", second));
+			browser.Post(new Dictionary<string, string> { { "tbxJobName", "出纳" + second } }, "btnUpdate");
+			Assert.Contains("出纳", Row(browser.Html, "GridView1", second));
 
 			browser.Post(None, eventTarget: LinkIn(browser.Html, "GridView1", first, "停用"));
 			Assert.Contains("已停用", Row(browser.Html, "GridView1", first));
