@@ -574,7 +574,13 @@ public class registerresume : System.Web.UI.Page
                 hideEduID.Value = eduEntity.EducationId.ToString();
                 tbxSchoolName.Text = eduEntity.SchoolName;
                 tbxDegree.Text = eduEntity.Degree;
-                ddlEduMajorCategory.SelectedValue = eduEntity.MajorCategoryId.ToString();
+                try
+                {
+                    ddlEduMajorCategory.SelectedValue = eduEntity.MajorCategoryId.ToString();
+                }
+                catch (Exception ex)
+                {
+                }
                 tbxEduMajor.Text = eduEntity.Major;
                 tbxEduCity.Text = eduEntity.City;
                 tbxEduRemark.Text = eduEntity.Remark;
